@@ -1,7 +1,6 @@
 using System;
 using System.Data.SqlClient;
 using System.Data.OleDb;
-using Hand.Common;
 using Hand.Fendevio.Lambda;
 
 namespace Hand.Fendevio.Shohi20
