@@ -1,0 +1,19 @@
+using System;
+using Hand.Fendevio.Lambda;
+
+namespace Hand.Fendevio.Shohi20
+{
+	// T31000
+	public class CalculateT31000 : ICalculate
+	{
+		public string FormName
+		{
+			get { return "T31000"; }
+		}
+
+		public void Calculate(DataManager D, EventArgs eventArgs_)
+		{
+			// No field of this form is derived: every field is an input.
+		}
+	}
+}
