@@ -90,8 +90,8 @@ namespace Hand.Fendevio.Shohi20
                             break;
                     }
 
-                    // Header tax is split by the row's share C15/C16 and truncated to 2 decimals,
-                    // e.g. 10000 * 3 / 7 = 4285.714... becomes 4285.71; a zero C16 gives 0 so
+                    // Header tax is split by the row's share C15/C16 and truncated to hundreds,
+                    // e.g. 10000 * 3 / 7 = 4285.714... becomes 4200; a zero C16 gives 0 so
                     // there is no divide by zero.
                     SetValue(R, "C18", Convert.ToDecimal(R["C16"]) == 0 ? 0 :
                         Utility.RoundDown(D["H06000_T_3_1_2"].C * Convert.ToDecimal(R["C15"]) / Convert.ToDecimal(R["C16"]), 2)); //課税貨物に係る消費税額

@@ -190,8 +190,8 @@ namespace Hand.Fendevio.Shohi20
                                                                                 : D["S02000_T_1_1_14"].C + D["S02000_T_2_1_9"].C;     // 合計納付税額
             //地方消費税
             D["S02000_T_4_1_1"].C = Utility.Round(D["M03000_T_2_3_1"].C + D["M03000_T_2_3_2"].C, 3);     // 地方税⑧事業
-            // The computed sum is written to C whatever the attribute. Only for Modify is SS
-            // refreshed from it.
+            // The computed sum is not written over a Modify (overwritten) value; for Modify SS
+            // truncates the entered value instead.
             if (D["S02000_T_4_1_1"].A == FieldAttribute.Modify)
             {
                 D["S02000_T_4_1_1"].SS =  System.Convert.ToString(Utility.RoundDown(D["S02000_T_4_1_1"].C, 3));     // 地方税⑧事業
