@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.IO;
+using System.Windows.Forms;
 
 namespace Hand.Fendevio.Lambda
 {
@@ -141,6 +143,459 @@ namespace Hand.Fendevio.Lambda
 		private void Table_RowChanged(object sender, DataRowChangeEventArgs e)
 		{
 			if (e.Action == DataRowAction.Add || e.Action == DataRowAction.Delete) OnChanged(e);
+		}
+		#endregion
+
+		#region データファイル
+		public delegate void AutoSaveProc(object state, System.Timers.ElapsedEventArgs e);
+		public delegate void ConvertProc(DataManager dataManager_);
+		public delegate string GetListNameProc(DataManager dataManager_, string fieldName_, DataRow row_, ref bool isDenshi_);
+		public delegate bool ListDeleteClickAfterProc(DataManager dataManager_, string fieldName_, string deleteItem_);
+		public delegate void CalculateAllExecuteProc(DataManager dataManager_, EventArgs eventArgs_);
+		public delegate List<string> NotDeleteListItemsProc(string fieldName_);
+
+		/// <summary>リストに無い値を選んだときの名称（製品の処理）</summary>
+		public GetListNameProc getListNameProc;
+		/// <summary>リスト項目を削除した後の処理（製品の処理）</summary>
+		public ListDeleteClickAfterProc listDeleteClickAfter;
+		/// <summary>全ての計算（製品の処理）</summary>
+		public CalculateAllExecuteProc calculateAllExecute;
+		/// <summary>削除できないリスト項目（製品の処理）</summary>
+		public NotDeleteListItemsProc notDeleteListItems;
+
+		/// <summary>自動保存のタイマーが呼ぶ処理</summary>
+		public AutoSaveProc AutoSaveProcedure;
+		public MessageManager MessageMan { get; set; }
+
+		public IStorage StorageForLoad { get; set; }
+		public IStorage StorageForSave { get; set; }
+		public DBType LoadDBType { get; set; }
+		public DBType SaveDBType { get; set; }
+		public CurrentDirecotryConfirmType IsSaveSameDirectory { get; set; }
+		public DialogProgress2 ProgressDialog2 { get; set; }
+
+		public int Edition { get; set; }
+		public string Ban { get; set; }
+		public string Version { get; set; }
+		public ProductType Product { get; set; }
+
+		/// <summary>値の無い項目をファイルに書かない</summary>
+		public bool IsCompress { get; set; }
+		/// <summary>繰越変換モード（デバッグ用）</summary>
+		public bool IsHenkanMode { get; set; }
+
+		/// <summary>開いている（新規を含む）データのファイル。新規で未保存なら TempFilePath</summary>
+		public string FilePath { get; set; }
+		/// <summary>データが有るか（新規作成または読込済み）</summary>
+		public bool IsDataAlive { get; private set; }
+		public bool IsReadOnly { get; set; }
+		/// <summary>ファイルを書込みで開けなかった理由</summary>
+		public Win32ErrorCode ReadOnlyErrorMode { get; private set; }
+		/// <summary>他で開かれている</summary>
+		public bool IsInUse { get; private set; }
+		/// <summary>読込時の申告区分</summary>
+		public string InitialShinkokuKubun { get; set; }
+
+		private FileStream lockStream;
+		private System.Timers.Timer autoSaveTimer;
+		private string convertSource = "";
+		private object[] copiedRow;
+
+		public DataManager()
+		{
+			IsCompress = true;
+			FilePath = "";
+			Ban = "";
+			Version = "";
+			InitialShinkokuKubun = "";
+			StorageForLoad = StorageForSave = new LambdaStorage();
+		}
+
+		/// <summary>回復用の写し（新規で未保存のデータのファイルを兼ねる）</summary>
+		public string TempFilePath
+		{
+			get { return Path.Combine(Path.Combine(Path.GetTempPath(), "Lambda"), "Recovery" + Ban + LambdaMainProperty.Extention); }
+		}
+
+		/// <summary>データを新規作成する</summary>
+		public void New()
+		{
+			Clear();
+			IsDataAlive = true;
+			FilePath = TempFilePath;
+			StartTimer();
+		}
+
+		/// <summary>データを消す（MainMenu は残す）</summary>
+		public void Clear()
+		{
+			StopTimer();
+			Unlock();
+			bool invoke = InvokeEvent;
+			InvokeEvent = false;
+			try
+			{
+				if (t.Tables.Contains(ItemTableName)) t.Tables.Remove(ItemTableName);
+				foreach (DataTable table in t.Tables)
+				{
+					if (table.TableName != "MainMenu" && table.TableName != "MainMenuBK") table.Clear();
+				}
+			}
+			finally
+			{
+				InvokeEvent = invoke;
+			}
+			FilePath = "";
+			IsDataAlive = false;
+			IsReadOnly = false;
+			IsInUse = false;
+			ReadOnlyErrorMode = Win32ErrorCode.ERROR_SUCCESS;
+			InitialShinkokuKubun = "";
+			Modified = false;
+		}
+
+		/// <summary>ファイルを開く</summary>
+		public void Open(string path_, bool isLock_)
+		{
+			try
+			{
+				Load(path_);
+				FilePath = path_;
+				InitialShinkokuKubun = this["X_SHINKOKUKBNkubunCD"].S;
+				if (isLock_) Lock(path_, false);
+				StartTimer();
+			}
+			catch (LambdaException)
+			{
+				throw;
+			}
+			catch (Exception ex)
+			{
+				throw new LambdaException("データを開く際にエラーが発生しました", ex);
+			}
+		}
+
+		/// <summary>回復用の写しを開く</summary>
+		public void RecoveryOpen(string path_, bool isLock_)
+		{
+			Open(path_, false);
+			FilePath = TempFilePath;
+			string original = this["X_FileName"].S;
+			if (isLock_ && original != "" && File.Exists(original)) Lock(original, false);
+		}
+
+		private void Load(string path_)
+		{
+			Clear();
+			bool invoke = InvokeEvent;
+			InvokeEvent = false;
+			try
+			{
+				StorageForLoad.Load(this, path_);
+			}
+			finally
+			{
+				InvokeEvent = invoke;
+			}
+			IsDataAlive = true;
+			Modified = false;
+		}
+
+		/// <summary>
+		/// 保存先を決める（変換では新しいファイル）。必須項目が空なら M12、保存先に書けなければ例外。
+		/// 利用者が取り消したら false。
+		/// </summary>
+		public bool ConfirmSavePath(Form owner_, bool isConvert_, FendevioData data_)
+		{
+			string path = FilePath;
+			if (isConvert_)
+			{
+				path = ConvertFilePath(data_);
+			}
+			else if (this[LambdaMainProperty.NameField].S == "")
+			{
+				throw new LambdaException("M12");
+			}
+			bool ask = path == "" || path == TempFilePath
+				|| IsSaveSameDirectory == CurrentDirecotryConfirmType.確認する
+				|| IsSaveSameDirectory == CurrentDirecotryConfirmType.一回だけ確認する;
+			if (ask)
+			{
+				using (SaveFileDialog dialog = new SaveFileDialog())
+				{
+					string proposal = (path == "" || path == TempFilePath) ? DefaultFilePath() : path;
+					dialog.InitialDirectory = Path.GetDirectoryName(proposal);
+					dialog.FileName = Path.GetFileName(proposal);
+					dialog.DefaultExt = LambdaMainProperty.Extention.TrimStart('.');
+					dialog.Filter = LambdaMainProperty.ProductName + "|*" + LambdaMainProperty.Extention;
+					if (dialog.ShowDialog(owner_) != DialogResult.OK) return false;
+					path = dialog.FileName;
+				}
+				if (IsSaveSameDirectory == CurrentDirecotryConfirmType.一回だけ確認する)
+				{
+					IsSaveSameDirectory = CurrentDirecotryConfirmType.確認なし;
+				}
+			}
+			CheckSavePath(path);
+			FilePath = path;
+			return true;
+		}
+
+		/// <summary>保存先に書けることを確かめる（書けなければ内部例外付きの LambdaException）</summary>
+		private void CheckSavePath(string path_)
+		{
+			FileSystemError error = FSManager.FolderCheck(Path.GetDirectoryName(path_));
+			if (error != 0)
+			{
+				throw new LambdaException(FSManager.GetFileSystemErrorString(error), new UnauthorizedAccessException(path_));
+			}
+			if (File.Exists(path_))
+			{
+				if ((File.GetAttributes(path_) & FileAttributes.ReadOnly) != 0)
+				{
+					throw new LambdaException("読み取り専用のファイルには保存できません", new UnauthorizedAccessException(path_));
+				}
+				if (path_ != FilePath && Utility.IsInUseFile(path_))
+				{
+					throw new LambdaException("他で開かれているファイルには保存できません", new IOException(path_));
+				}
+			}
+		}
+
+		private string DefaultFilePath()
+		{
+			string name = this["X_Number"].S + Utility.RemoveAttentionString(this[LambdaMainProperty.NameField].S);
+			if (name == "") name = "データ";
+			return Path.Combine(ConfigManager.GetInstance().Setting.WorkDirectory, name + LambdaMainProperty.Extention);
+		}
+
+		/// <summary>変換の保存先: 作業フォルダに元のファイル名で、既に有れば (2)、(3) … を付ける</summary>
+		private string ConvertFilePath(FendevioData data_)
+		{
+			string baseName = Path.GetFileNameWithoutExtension(convertSource);
+			if (baseName == "" && data_ != null) baseName = data_.ItItem("X_Number") + data_.ItItem(LambdaMainProperty.NameField);
+			string directory = ConfigManager.GetInstance().Setting.WorkDirectory;
+			string path = Path.Combine(directory, baseName + LambdaMainProperty.Extention);
+			for (int i = 2; File.Exists(path); i++)
+			{
+				path = Path.Combine(directory, baseName + "(" + i + ")" + LambdaMainProperty.Extention);
+			}
+			return path;
+		}
+
+		/// <summary>別名で保存するために保存先を空にする</summary>
+		public void RefleshFileName()
+		{
+			Unlock();
+			FilePath = "";
+		}
+
+		/// <summary>FilePath に保存する（一時ファイルに書いてから置き換える）</summary>
+		public bool Save(bool isLock_)
+		{
+			string temp = FilePath + ".tmp";
+			try
+			{
+				Unlock();
+				StorageForSave.Save(this, temp);
+				if (File.Exists(FilePath)) File.Delete(FilePath);
+				File.Move(temp, FilePath);
+			}
+			catch (Exception ex)
+			{
+				throw new LambdaException("データ保存エラー", ex);
+			}
+			finally
+			{
+				if (File.Exists(temp)) File.Delete(temp);
+			}
+			Modified = false;
+			InitialShinkokuKubun = this["X_SHINKOKUKBNkubunCD"].S;
+			RecoveryDataDelete();
+			if (isLock_) Lock(FilePath, false);
+			return true;
+		}
+
+		/// <summary>保存の前にファイルを放す</summary>
+		public void Close(bool isSave_)
+		{
+			Unlock();
+		}
+
+		/// <summary>エラーのときにファイルを放す</summary>
+		public void FileCloseT(bool isSave_)
+		{
+			Unlock();
+		}
+
+		/// <summary>
+		/// ファイルを他から書けないように開いておく。書込みで開けなければ ReadOnlyErrorMode、
+		/// 他が開いていれば IsInUse を立てる（isThrow_ なら例外も投げる）。
+		/// </summary>
+		public void Lock(string path_, bool isThrow_)
+		{
+			Unlock();
+			IsInUse = false;
+			ReadOnlyErrorMode = Win32ErrorCode.ERROR_SUCCESS;
+			if (string.IsNullOrEmpty(path_) || !File.Exists(path_)) return;
+			try
+			{
+				lockStream = new FileStream(path_, FileMode.Open, FileAccess.ReadWrite, FileShare.Read);
+			}
+			catch (UnauthorizedAccessException ex)
+			{
+				ReadOnlyErrorMode = Win32ErrorCode.ERROR_ACCESS_DENIED;
+				if (isThrow_) throw new LambdaException(ex.Message, ex);
+			}
+			catch (IOException ex)
+			{
+				IsInUse = true;
+				if (isThrow_) throw new LambdaException(ex.Message, ex);
+			}
+		}
+
+		private void Unlock()
+		{
+			if (lockStream != null)
+			{
+				lockStream.Dispose();
+				lockStream = null;
+			}
+		}
+
+		/// <summary>変換のために元のファイルを読み込む</summary>
+		public void ConvertPreOpen(string path_)
+		{
+			Load(path_);
+			convertSource = path_;
+			FilePath = "";
+		}
+
+		/// <summary>読み込んだデータを変換し、全て計算して FilePath に保存する</summary>
+		public bool Convert(ConvertProc convertProc_, string path_, DialogProgress2 dialog_)
+		{
+			if (convertSource != path_)
+			{
+				string target = FilePath;
+				ConvertPreOpen(path_);
+				FilePath = target;
+			}
+			ProgressDialog2 = dialog_;
+			convertProc_(this);
+			if (calculateAllExecute != null)
+			{
+				Calculate(delegate { calculateAllExecute(this, EventArgs.Empty); });
+			}
+			Save(false);
+			convertSource = "";
+			return true;
+		}
+
+		/// <summary>ファイルを削除する</summary>
+		public void FileDelete(string path_)
+		{
+			File.Delete(path_);
+		}
+
+		/// <summary>保存・変換で残った一時ファイルを消す</summary>
+		public void TemporaryFileDelete()
+		{
+			if (!string.IsNullOrEmpty(FilePath) && File.Exists(FilePath + ".tmp")) File.Delete(FilePath + ".tmp");
+			convertSource = "";
+		}
+
+		private void StartTimer()
+		{
+			StopTimer();
+			int minutes = ConfigManager.GetInstance().Setting.AutoSaveInterval;
+			if (minutes <= 0 || AutoSaveProcedure == null) return;
+			autoSaveTimer = new System.Timers.Timer(minutes * 60000.0);
+			autoSaveTimer.Elapsed += delegate(object sender, System.Timers.ElapsedEventArgs e) { AutoSaveProcedure(sender, e); };
+			autoSaveTimer.Start();
+		}
+
+		/// <summary>自動保存を止める</summary>
+		public void StopTimer()
+		{
+			if (autoSaveTimer != null)
+			{
+				autoSaveTimer.Dispose();
+				autoSaveTimer = null;
+			}
+		}
+
+		/// <summary>自動保存: 変更が有れば回復用の写しを書く（元のファイル名は X_FileName に残す）</summary>
+		public void AutoSave(object state_, System.Timers.ElapsedEventArgs e_)
+		{
+			if (!IsDataAlive || !Modified) return;
+			try
+			{
+				bool invoke = InvokeEvent;
+				InvokeEvent = false;
+				try
+				{
+					this["X_FileName"].SS = FilePath == TempFilePath ? "" : FilePath;
+				}
+				finally
+				{
+					InvokeEvent = invoke;
+				}
+				StorageForSave.AutoSave(this);
+			}
+			catch (Exception ex)
+			{
+				throw new LambdaException("自動保存エラー", ex);
+			}
+		}
+
+		/// <summary>前回正しく終了しなかったときの回復用ファイル。無ければ ""</summary>
+		public string RecoveryData()
+		{
+			return StorageForLoad.RecoveryData(this);
+		}
+
+		/// <summary>回復用の写しを消す</summary>
+		public void RecoveryDataDelete()
+		{
+			if (File.Exists(TempFilePath)) File.Delete(TempFilePath);
+		}
+
+		/// <summary>プログラム終了時の後始末</summary>
+		public void CloseProcess()
+		{
+			StopTimer();
+			Unlock();
+			StorageForSave.CloseProcess(this);
+		}
+
+		/// <summary>明細の行を編集する（コピー、貼付け、挿入、削除、上へ・下へ移動）</summary>
+		public void DBRowEdit(DataRow row_, DBEditType type_)
+		{
+			DataTable table = row_.Table;
+			int index = table.Rows.IndexOf(row_);
+			switch (type_)
+			{
+				case DBEditType.コピー:
+					copiedRow = row_.ItemArray;
+					break;
+				case DBEditType.貼付け:
+					if (copiedRow != null) row_.ItemArray = copiedRow;
+					break;
+				case DBEditType.挿入:
+					table.Rows.InsertAt(table.NewRow(), index);
+					break;
+				case DBEditType.削除:
+					table.Rows.Remove(row_);
+					break;
+				case DBEditType.上へ移動:
+				case DBEditType.下へ移動:
+					int other = type_ == DBEditType.上へ移動 ? index - 1 : index + 1;
+					if (other < 0 || other >= table.Rows.Count) break;
+					object[] values = row_.ItemArray;
+					row_.ItemArray = table.Rows[other].ItemArray;
+					table.Rows[other].ItemArray = values;
+					break;
+			}
 		}
 		#endregion
 
