@@ -57,6 +57,12 @@ namespace Hand.Fendevio.Lambda
 			set { dataManager.SetAttribute(Name, value); }
 		}
 
+		/// <summary>選択リスト（ListManager）</summary>
+		public DataItemList L
+		{
+			get { return new DataItemList(Name); }
+		}
+
 		/// <summary>計算の書込みを無視する属性（上書・入力）か</summary>
 		public static bool IsKept(FieldAttribute attribute_)
 		{
