@@ -302,7 +302,7 @@ namespace Hand.Fendevio.Lambda
 		}
 
 		/// <summary>
-		/// 保存先を決める（変換では新しいファイル）。必須項目が空なら M12、保存先に書けなければ例外。
+		/// 保存先を決める（変換では新しいファイル）。必須項目（管理番号）が空なら M12、保存先に書けなければ例外。
 		/// 利用者が取り消したら false。
 		/// </summary>
 		public bool ConfirmSavePath(Form owner_, bool isConvert_, FendevioData data_)
@@ -312,8 +312,9 @@ namespace Hand.Fendevio.Lambda
 			{
 				path = ConvertFilePath(data_);
 			}
-			else if (this[LambdaMainProperty.NameField].S == "")
+			else if (this["X_Number"].S == "")
 			{
+				// 必須項目（LambdaMainProperty.MustInputFieldCaption）
 				throw new LambdaException("M12");
 			}
 			bool ask = path == "" || path == TempFilePath
@@ -355,7 +356,7 @@ namespace Hand.Fendevio.Lambda
 				{
 					throw new LambdaException("読み取り専用のファイルには保存できません", new UnauthorizedAccessException(path_));
 				}
-				if (path_ != FilePath && Utility.IsInUseFile(path_))
+				if (lockStream == null && Utility.IsInUseFile(path_))
 				{
 					throw new LambdaException("他で開かれているファイルには保存できません", new IOException(path_));
 				}

@@ -78,13 +78,24 @@ namespace Hand.Fendevio.Lambda
 		/// </summary>
 		public static string JigyoNendoFormatedString(DataManager d_)
 		{
-			if (d_["X_KAZEIKIKANFROMyy"].C == 0 && d_["X_KAZEIKIKANTOyy"].C == 0)
+			return JigyoNendoFormatedString(delegate(string field_) { return d_[field_].S; });
+		}
+
+		public static string JigyoNendoFormatedString(FendevioData data_)
+		{
+			return JigyoNendoFormatedString(data_.ItItem);
+		}
+
+		private static string JigyoNendoFormatedString(Func<string, string> value_)
+		{
+			Func<string, int> number = delegate(string field_) { decimal n; decimal.TryParse(value_(field_), out n); return (int)n; };
+			if (number("X_KAZEIKIKANFROMyy") == 0 && number("X_KAZEIKIKANTOyy") == 0)
 			{
 				return "";
 			}
 			return string.Format("平成{0}年{1}月{2}日～平成{3}年{4}月{5}日",
-				d_["X_KAZEIKIKANFROMyy"].I, d_["X_KAZEIKIKANFROMmm"].I, d_["X_KAZEIKIKANFROMdd"].I,
-				d_["X_KAZEIKIKANTOyy"].I, d_["X_KAZEIKIKANTOmm"].I, d_["X_KAZEIKIKANTOdd"].I);
+				number("X_KAZEIKIKANFROMyy"), number("X_KAZEIKIKANFROMmm"), number("X_KAZEIKIKANFROMdd"),
+				number("X_KAZEIKIKANTOyy"), number("X_KAZEIKIKANTOmm"), number("X_KAZEIKIKANTOdd"));
 		}
 	}
 }

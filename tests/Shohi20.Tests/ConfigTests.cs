@@ -14,7 +14,7 @@ namespace Shohi20.Tests
 		public void SettingsSavedByConfigManagerAreReadBackAfterReset()
 		{
 			ConfigManager configManager = ConfigManager.GetInstance();
-			string dir = NewTempDirectory();
+			string dir = TestData.NewTempDirectory();
 			string fileName = configManager.Setting.FileName;
 			try
 			{
@@ -65,7 +65,7 @@ namespace Shohi20.Tests
 		public void MissingOrUnreadableSettingsFileGivesDefaultsWithFolders()
 		{
 			ConfigManager configManager = ConfigManager.GetInstance();
-			string dir = NewTempDirectory();
+			string dir = TestData.NewTempDirectory();
 			string fileName = configManager.Setting.FileName;
 			try
 			{
@@ -140,13 +140,6 @@ namespace Shohi20.Tests
 				Assert.True(ListManager.CanSort("TEST_LIST_NONE"));
 				Assert.Equal(new string[,] { { "", "" } }, D["TEST_LIST_NONE"].L[null]);
 			}
-		}
-
-		private static string NewTempDirectory()
-		{
-			string dir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
-			Directory.CreateDirectory(dir);
-			return dir;
 		}
 
 		/// <summary>

@@ -1,13 +1,23 @@
 using System.IO;
+using Xunit;
 using System.Text;
 using Hand.Fendevio.Lambda;
 using Hand.Fendevio.Shohi20;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace Shohi20.Tests
 {
 	/// <summary>Test helpers: a DataManager that has read the program's schema, as FormMain loads it.</summary>
 	internal static class TestData
 	{
+		public static string NewTempDirectory()
+		{
+			string dir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+			Directory.CreateDirectory(dir);
+			return dir;
+		}
+
 		public static DataManager NewDataManager()
 		{
 			DataManager dm = new DataManager();
