@@ -574,6 +574,21 @@ namespace Hand.Fendevio.Lambda
 		{
 			DataTable table = row_.Table;
 			int index = table.Rows.IndexOf(row_);
+			bool invoke = InvokeEvent;
+			InvokeEvent = false;
+			try
+			{
+				RowEdit(table, row_, index, type_);
+			}
+			finally
+			{
+				InvokeEvent = invoke;
+			}
+			if (type_ != DBEditType.コピー) OnChanged(new DataRowChangeEventArgs(index < table.Rows.Count ? table.Rows[index] : row_, DataRowAction.Change));
+		}
+
+		private void RowEdit(DataTable table, DataRow row_, int index, DBEditType type_)
+		{
 			switch (type_)
 			{
 				case DBEditType.コピー:
@@ -648,7 +663,7 @@ namespace Hand.Fendevio.Lambda
 			DataRow row = ItemRow(false);
 			string column = "A_" + name_;
 			if (row == null || !row.Table.Columns.Contains(column) || row.IsNull(column)) return FieldAttribute.未指定;
-			return (FieldAttribute)Convert.ToInt32(row[column]);
+			return (FieldAttribute)System.Convert.ToInt32(row[column]);
 		}
 
 		internal void SetAttribute(string name_, FieldAttribute value_)

@@ -20,9 +20,9 @@ namespace Shohi20.Tests
 			DataManager D = TestData.NewCalculatingDataManager();
 			D.New();
 			D["X_Number"].S = "A001";
-			D["X_NOZEISHANM"].S = "株式会社　見本";
+			D["K01000_T_1_1_9"].S = "株式会社　見本";	// 法人: 事業者名が納税者名 X_NOZEISHANM になる
 			D["M12000_T_1_1_5"].C = 10500;
-			D["H01000_T_1_2_3"].A = FieldAttribute.上書入力;
+			D["M12000_T_1_1_3"].A = FieldAttribute.上書入力;
 			DataRow row = D.T.Tables["H060001"].NewRow();
 			row["C7"] = "平";
 			row["C26"] = "銀行";
@@ -47,7 +47,7 @@ namespace Shohi20.Tests
 			Assert.Equal("A001", opened["X_Number"].S);
 			Assert.Equal("株式会社　見本", opened["X_NOZEISHANM"].S);
 			Assert.Equal(10000m, opened["M12000_T_2_3_7"].C);
-			Assert.Equal(FieldAttribute.上書入力, opened["H01000_T_1_2_3"].A);
+			Assert.Equal(FieldAttribute.上書入力, opened["M12000_T_1_1_3"].A);
 			DataRow row = opened.T.Tables["H060001"].Rows[0];
 			Assert.Equal(4m, row["C6"]);
 			Assert.Equal("銀行", row["C26"]);
