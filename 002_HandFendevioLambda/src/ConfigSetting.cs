@@ -148,7 +148,7 @@ namespace Hand.Fendevio.Lambda
 		/// <summary>パスを先頭に加える。同じパスは前のものを除き、最大件数を超えた古いものは捨てる。</summary>
 		public void OpenFileLogAdd(string path_)
 		{
-			openFileLog.RemoveAll(p => string.Equals(p, path_, StringComparison.OrdinalIgnoreCase));
+			openFileLog.RemoveAll(p => p == path_);
 			openFileLog.Insert(0, path_);
 			if (openFileLog.Count > OpenFileLogMaxCount)
 			{

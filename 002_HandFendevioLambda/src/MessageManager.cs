@@ -168,7 +168,7 @@ namespace Hand.Fendevio.Lambda
 				case MessageIconType.QUESTION:
 					return SystemIcons.Question;
 				case MessageIconType.USER:
-					return SystemIcons.Application;
+					return LambdaMainProperty.ProgramIcon;
 			}
 			return SystemIcons.Error;
 		}

@@ -26,7 +26,7 @@ namespace Shohi20.Tests
 				configManager.Setting.PreviewScale = 150m;
 				configManager.Setting.OpenFileLogAdd("/data/a.shz");
 				configManager.Setting.OpenFileLogAdd("/data/b.shz");
-				configManager.Setting.OpenFileLogAdd("/data/A.shz");
+				configManager.Setting.OpenFileLogAdd("/data/a.shz");
 				using (Form form = new Form())
 				{
 					form.Name = "FormSample";
@@ -44,8 +44,8 @@ namespace Shohi20.Tests
 				Assert.Equal(LaColorIndex.T, configManager.Setting.ColorIndex);
 				Assert.Equal(BackupType.上書きしない, configManager.Setting.ReplaceType);
 				Assert.Equal(150m, configManager.Setting.PreviewScale);
-				// 同じパスは大文字小文字を問わず１つにまとめ、新しい順
-				Assert.Equal(new[] { "/data/A.shz", "/data/b.shz" }, configManager.Setting.OpenFileLog);
+				// 同じパスは１つにまとめ、新しい順
+				Assert.Equal(new[] { "/data/a.shz", "/data/b.shz" }, configManager.Setting.OpenFileLog);
 				using (Form form = new Form())
 				{
 					form.Name = "FormSample";
