@@ -687,5 +687,45 @@ namespace Hand.Fendevio.Lambda
 			}
 		}
 		#endregion
+
+		#region 旧版のデータ
+		/// <summary>
+		/// 旧版のデータの項目（番号で呼ぶ）。項目名は "F" と４桁以上の番号（2301 なら F2301）: 保存したファイルでも
+		/// XML の要素名になるよう英字で始め、新しい項目名（FORMID_…、X_…）とは重ならない。BatchMove が新しい項目名に移し、
+		/// 残った番号の項目を消す。
+		/// </summary>
+		public DataItem this[int fieldNo_]
+		{
+			get { return this["F" + fieldNo_.ToString("0000")]; }
+		}
+
+		/// <summary>
+		/// 旧版の番号の項目を新しい項目名に移す。mappings_ は &lt;Mappings&gt; の子に &lt;Move No="番号" To="項目名"/&gt;（移す）と
+		/// &lt;Copy No="番号" To="項目名"/&gt;（写す）を並べた XML で、書いた順に値と属性を移す。最後に、番号の項目で残ったものを消す。
+		/// </summary>
+		public void BatchMove(Stream mappings_)
+		{
+			System.Xml.XmlDocument document = new System.Xml.XmlDocument();
+			document.Load(mappings_);
+			foreach (System.Xml.XmlElement mapping in document.DocumentElement.SelectNodes("Move|Copy"))
+			{
+				DataItem from = this[int.Parse(mapping.GetAttribute("No"))];
+				DataItem to = this[mapping.GetAttribute("To")];
+				to.SS = from.S;
+				to.A = from.A;
+				if (mapping.Name == "Move") DeleteField(from.Name);
+			}
+			DataTable table = t.Tables[ItemTableName];
+			if (table == null) return;
+			List<string> numbered = new List<string>();
+			foreach (DataColumn column in table.Columns)
+			{
+				// 値の列 F0001 と属性だけの列 A_F0001
+				System.Text.RegularExpressions.Match match = System.Text.RegularExpressions.Regex.Match(column.ColumnName, "^(A_)?(F[0-9]{4,})$");
+				if (match.Success) numbered.Add(match.Groups[2].Value);
+			}
+			numbered.ForEach(DeleteField);
+		}
+		#endregion
 	}
 }

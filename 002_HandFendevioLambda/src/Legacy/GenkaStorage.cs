@@ -4,8 +4,6 @@ using System.Text;
 using System.IO;
 using System.Data;
 using System.Resources;
-using System.Reflection;
-using System.Windows.Forms;
 
 namespace Hand.Fendevio.Lambda.Legacy
 {

@@ -67,10 +67,10 @@ namespace Hand.Fendevio.Lambda.Legacy
 					int count = brd.ReadInt32();
 					for (int i = 0; i < count; i++)
 					{
-						// PeekChar returns -1 at end of stream, so a file shorter than its count
-						// ends the loop early instead of throwing; a record cut off partway still
+						// At the end of the stream the loop ends early instead of throwing, so a
+						// file shorter than its count is accepted; a record cut off partway still
 						// raises EndOfStreamException.
-						if (brd.PeekChar() == -1)
+						if (brd.BaseStream.Position >= brd.BaseStream.Length)
 						{
 							break;
 						}
@@ -97,7 +97,7 @@ namespace Hand.Fendevio.Lambda.Legacy
 					count = brd.ReadInt32();
 					for (int i = 0; i < count; i++)
 					{
-						if (brd.PeekChar() == -1)
+						if (brd.BaseStream.Position >= brd.BaseStream.Length)
 						{
 							break;
 						}
