@@ -1,5 +1,4 @@
 using Hand.Fendevio.Lambda;
-using System.Drawing;
 using Hand.Fendevio.Lambda.Controls;
 
 namespace Hand.Fendevio.Shohi20

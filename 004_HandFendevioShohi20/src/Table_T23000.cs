@@ -1,8 +1,4 @@
-using System;
-using System.Collections;
-using System.ComponentModel;
 using System.Windows.Forms;
-using System.Data.SqlClient;
 using Hand.Fendevio.Lambda;
 using Hand.Fendevio.Lambda.Controls;
 

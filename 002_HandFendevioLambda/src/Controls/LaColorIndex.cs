@@ -5,7 +5,9 @@ namespace Hand.Fendevio.Lambda.Controls
 	/// </summary>
 	public enum LaColorIndex
 	{
+		/// <summary>計算の欄の文字に色を付ける</summary>
 		T,
+		/// <summary>計算の欄の背景に色を付ける</summary>
 		Cell,
 	}
 }
