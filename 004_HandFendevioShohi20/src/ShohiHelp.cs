@@ -1,6 +1,5 @@
 namespace Hand.Fendevio.Shohi20
 {
-	using	Hand.Fendevio.Lambda;
 	
 	/// <summary>
 	/// Numeric constants for each screen and print setting. Several values are shared: M01000 and
