@@ -69,6 +69,23 @@ namespace Shohi20.Tests
 		}
 
 		[Fact]
+		public void EveryScreenFormMainCreatesOpensWithItsFields()
+		{
+			List<Type> forms = typeof(Table_H01000).Assembly.GetTypes().Where(t => t.Name.StartsWith("Table_")).ToList();
+			Assert.Equal(52, forms.Count);
+			DataManager D = NewReturn();
+			foreach (Type type in forms)
+			{
+				using (FormMDIBase form = Show((FormMDIBase)Activator.CreateInstance(type, D)))
+				{
+					string id = type.Name.Substring("Table_".Length);
+					Assert.NotEmpty(form.Row.Cells);
+					Assert.All(form.Row.Cells, cell => Assert.True(cell.FieldName.StartsWith(id) || cell.FieldName.StartsWith("X_"), cell.FieldName));
+				}
+			}
+		}
+
+		[Fact]
 		public void H06000OpensWithHeaderFieldsAndTheGridBelow()
 		{
 			using (Table_H06000 form = Show(new Table_H06000(NewReturn())))
