@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
+using System.Xml.Serialization;
 using Hand.Fendevio.Lambda.Controls;
 
 namespace Hand.Fendevio.Lambda
@@ -35,6 +36,7 @@ namespace Hand.Fendevio.Lambda
 		private bool isUseProxyServer;
 		private List<FormSetting> formSettings = new List<FormSetting>();
 		private List<string> openFileLog = new List<string>();
+		private UserControlDataList openFileLogDataListControl;
 
 		#region フォルダ
 		/// <summary>作業フォルダ（データの保存先）</summary>
@@ -153,6 +155,19 @@ namespace Hand.Fendevio.Lambda
 			if (openFileLog.Count > OpenFileLogMaxCount)
 			{
 				openFileLog.RemoveRange(OpenFileLogMaxCount, openFileLog.Count - OpenFileLogMaxCount);
+			}
+		}
+
+		/// <summary>最近開いたデータを表示する一覧（保存しない）</summary>
+		[XmlIgnore]
+		public UserControlDataList OpenFileLogDataListControl { get => openFileLogDataListControl; set => openFileLogDataListControl = value; }
+
+		/// <summary>最近開いたデータを一覧に表示する</summary>
+		public void OpenFileLogListUp()
+		{
+			if (openFileLogDataListControl != null)
+			{
+				openFileLogDataListControl.FileListUp(openFileLog);
 			}
 		}
 		#endregion

@@ -307,7 +307,7 @@ namespace Hand.Fendevio.Lambda
 			// Wraps the value in the field's tags. "$" is doubled because Regex.Replace treats "$"
 			// in the replacement as a group reference, so a memo such as "$1" would otherwise be
 			// rewritten. A null value writes empty tags.
-			string wString = "<" + fieldName_ + ">" + (newValue_ ?? string.Empty).Replace("$", "$$") + "</" + fieldName_ + ">";
+			string wString = "<" + fieldName_ + ">" + System.Security.SecurityElement.Escape(newValue_ ?? string.Empty).Replace("$", "$$") + "</" + fieldName_ + ">";
 
 
 			try

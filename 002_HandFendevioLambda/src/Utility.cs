@@ -64,6 +64,18 @@ namespace Hand.Fendevio.Lambda
 			return result.ToString();
 		}
 
+		/// <summary>データの項目の値を表示用にする（数値は桁区切り）。無ければ空。</summary>
+		public static string FieldFormatDecode(FendevioData data_, string fieldName_)
+		{
+			string value = data_.ItItem(fieldName_);
+			decimal number;
+			if (decimal.TryParse(value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out number))
+			{
+				return number.ToString("#,0.##########");
+			}
+			return value;
+		}
+
 		/// <summary>明細表の項目番号の列名（"H06000_D_1_C24" なら "C24"）</summary>
 		public static string GetColumnName(string fldNo_)
 		{

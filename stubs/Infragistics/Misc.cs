@@ -131,6 +131,14 @@ namespace Infragistics.Win.Misc
     {
         private Appearance appearance;
 
+        public UltraGroupBox()
+        {
+            ContentPadding = new GroupBoxContentPadding(this);
+        }
+
+        /// <summary>The space between the frame and the contents (the GroupBox's Padding).</summary>
+        public GroupBoxContentPadding ContentPadding { get; private set; }
+
         public Appearance Appearance
         {
             get { return appearance ?? (Appearance = new Appearance()); }
@@ -149,6 +157,23 @@ namespace Infragistics.Win.Misc
 
         public void EndInit()
         {
+        }
+    }
+
+    /// <summary>The padding of a group box's contents; the left side set here becomes the box's left Padding.</summary>
+    public class GroupBoxContentPadding
+    {
+        private readonly Control owner;
+
+        internal GroupBoxContentPadding(Control owner)
+        {
+            this.owner = owner;
+        }
+
+        public int Left
+        {
+            get { return owner.Padding.Left; }
+            set { owner.Padding = new Padding(value, owner.Padding.Top, owner.Padding.Right, owner.Padding.Bottom); }
         }
     }
 }
