@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 
 namespace Hand.Fendevio.Lambda
@@ -8,6 +9,8 @@ namespace Hand.Fendevio.Lambda
 	/// </summary>
 	public class LambdaException : Exception
 	{
+		private readonly List<string> messageIDs = new List<string>();
+
 		public LambdaException(string message_)
 			: base(message_)
 		{
@@ -18,10 +21,16 @@ namespace Hand.Fendevio.Lambda
 		{
 		}
 
-		/// <summary>本文がメッセージID（"M12" など）を含むか</summary>
+		/// <summary>メッセージID（"M12" など）を加えたか、本文がそれを含むか</summary>
 		public bool IsContainMessageID(string id_)
 		{
-			return Message.Contains(id_);
+			return messageIDs.Contains(id_) || Message.Contains(id_);
+		}
+
+		/// <summary>その場面で出すメッセージIDを加える</summary>
+		public void MessageIDAdd(string id_)
+		{
+			messageIDs.Add(id_);
 		}
 
 		/// <summary>

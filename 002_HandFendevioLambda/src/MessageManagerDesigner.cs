@@ -1,7 +1,5 @@
 using System;
 using System.ComponentModel.Design;
-using System.ComponentModel.Design.Serialization;
-using System.ComponentModel; 
 
 namespace Hand.Fendevio.Lambda
 {

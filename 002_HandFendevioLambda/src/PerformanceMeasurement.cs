@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
-using Hand.BeltaRio;
 using System.IO;
 using System.Management;
 using System.Threading;

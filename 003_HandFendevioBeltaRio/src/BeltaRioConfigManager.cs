@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using System.Reflection;
-using System.Windows.Forms;
 using System.Xml.Serialization;
 using Hand.Fendevio.Lambda;
 

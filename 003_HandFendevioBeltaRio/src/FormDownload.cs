@@ -7,8 +7,6 @@ using Hand.Fendevio.Lambda;
 using System.Net;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinToolTip;
-using Infragistics.Win;
-using System.Xml.Serialization;
 
 namespace Hand.Fendevio.BeltaRio {
     public partial class FormDownload : Form {
@@ -73,7 +71,7 @@ namespace Hand.Fendevio.BeltaRio {
             ultraLabel1.Appearance.BackColor2 = LambdaMainProperty.SubColor;
 
             systemPath = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
-            downloadSystemPath = Path.Combine(systemPath, "update");
+            downloadSystemPath = Path.Combine(systemPath, "Update");
 
             programFiles = new ProgramFiles(this, ultraGrid1, ultraProgressBarTotal, serverURL, systemPath, downloadSystemPath);
         }

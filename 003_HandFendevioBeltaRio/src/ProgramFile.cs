@@ -6,7 +6,6 @@ using System.ComponentModel;
 using System.IO;
 using System.Net;
 using System.Text;
-using System.Windows.Forms;
 using System.Xml;
 
 namespace Hand.Fendevio.BeltaRio
@@ -98,10 +97,11 @@ namespace Hand.Fendevio.BeltaRio
                     if (!IsPathInside(file.DownloadDirectory, file.FileName))
                     {
                         file.DownloadResult = DownloadResultType.ダウンロード失敗しました;
+                        IsDownloadSuccess = false;
                         currentDownloadIndex++;
                         continue;
                     }
-                    webClient.DownloadFileAsync(new Uri(serverURL + file.ServerSubDirectory + "/" + file.FileName), Path.Combine(file.DownloadDirectory, file.FileName));
+                    webClient.DownloadFileAsync(new Uri(parentForm.ServerURL + file.ServerSubDirectory + "/" + file.FileName), Path.Combine(file.DownloadDirectory, file.FileName));
                     return;
                 }
                 else
@@ -142,7 +142,7 @@ namespace Hand.Fendevio.BeltaRio
                 if (programs[pIndex].GroupNo > 0)
                 {
                     int group = programs[pIndex].GroupNo;
-                    int cIndex = pIndex + 1;
+                    int cIndex = pIndex;
                     bool success = true;
                     for (; cIndex < programs.Count; cIndex++)
                     {
@@ -195,20 +195,13 @@ namespace Hand.Fendevio.BeltaRio
                 }
                 return;
             }
-            if (e.Error != null)
-            {
+            bool isFileSuccess = e.Error == null;
+            if (!isFileSuccess)
                 file.DownloadResult = DownloadResultType.ダウンロード失敗しました;
-                IsDownloadSuccess = false;
-            }
             else
-                IsDownloadSuccess = true;
+                isFileSuccess = file.IsDownloadSuccess();
 
-            if (IsDownloadSuccess)
-            {
-                IsDownloadSuccess &= file.IsDownloadSuccess();
-            }
-
-            if (IsDownloadSuccess && file.IsCommonDirFile)
+            if (isFileSuccess && file.IsCommonDirFile)
             {
                 try
                 {
@@ -226,6 +219,7 @@ namespace Hand.Fendevio.BeltaRio
 
             if (file.DownloadResult == DownloadResultType.ダウンロード失敗しました)
             {
+                IsDownloadSuccess = false;
                 try
                 {
                     File.Delete(Path.Combine(file.DownloadDirectory, file.FileName));

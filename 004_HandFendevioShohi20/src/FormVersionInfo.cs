@@ -1,5 +1,4 @@
 using System;
-using System.Windows.Forms;
 using Hand.Fendevio.Lambda;
 
 namespace Hand.Fendevio.Shohi20
@@ -80,11 +79,10 @@ namespace Hand.Fendevio.Shohi20
         {
             get
             {
-                // A bare file name is resolved against the current working directory, not the
-                // executable's folder. If the file is absent, FileNotFoundException is thrown.
+                // Lambda is compiled into the program's own file.
                 // ProductVersion may be null when the file has no version resource.
                 System.Diagnostics.FileVersionInfo v =
-                    System.Diagnostics.FileVersionInfo.GetVersionInfo("lambda.dll");
+                    System.Diagnostics.FileVersionInfo.GetVersionInfo(System.Reflection.Assembly.GetExecutingAssembly().Location);
                 return v.ProductVersion;
             }
         }
@@ -97,7 +95,7 @@ namespace Hand.Fendevio.Shohi20
             get
             {
                 System.Diagnostics.FileVersionInfo v =
-                    System.Diagnostics.FileVersionInfo.GetVersionInfo("BeltaRio.dll");
+                    System.Diagnostics.FileVersionInfo.GetVersionInfo(System.Reflection.Assembly.GetExecutingAssembly().Location);
                 return v.ProductVersion;
             }
         }
