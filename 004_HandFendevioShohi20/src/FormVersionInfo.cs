@@ -108,7 +108,7 @@ namespace Hand.Fendevio.Shohi20
             get
             {
                 System.Diagnostics.FileVersionInfo v =
-                  System.Diagnostics.FileVersionInfo.GetVersionInfo("ShohiPrn20.dll");
+                  System.Diagnostics.FileVersionInfo.GetVersionInfo("ShohiPrn20.Dll");
                 return v.ProductVersion;
             }
         }

@@ -20,7 +20,7 @@ namespace Shohi20.Tests
 			try
 			{
 				// The print layout DLL is read from the current folder; any PE file stands in for it here.
-				File.Copy(typeof(Infragistics.Win.Appearance).Assembly.Location, Path.Combine(dir, "ShohiPrn20.dll"));
+				File.Copy(typeof(Infragistics.Win.Appearance).Assembly.Location, Path.Combine(dir, "ShohiPrn20.Dll"));
 				Directory.SetCurrentDirectory(dir);
 				using (FormVersionInfo f = new FormVersionInfo())
 				{
