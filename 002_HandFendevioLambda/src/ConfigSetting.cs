@@ -35,6 +35,7 @@ namespace Hand.Fendevio.Lambda
 		private bool isUseProxyServer;
 		private List<FormSetting> formSettings = new List<FormSetting>();
 		private List<string> openFileLog = new List<string>();
+		private List<Print.PrinterConfig> printerConfigs = new List<Print.PrinterConfig>();
 
 		#region フォルダ
 		/// <summary>作業フォルダ（データの保存先）</summary>
@@ -98,6 +99,11 @@ namespace Hand.Fendevio.Lambda
 		public decimal PreviewScale { get => previewScale; set => previewScale = value; }
 		/// <summary>横に並べるページ数</summary>
 		public int PreviewColumn { get => previewColumn; set => previewColumn = value; }
+		#endregion
+
+		#region 印刷
+		/// <summary>印刷の方法ごとのプリンタと印刷の設定（PrinterConfig が読み書きする）</summary>
+		public List<Print.PrinterConfig> PrinterConfigs { get => printerConfigs; set => printerConfigs = value; }
 		#endregion
 
 		/// <summary>更新の確認にプロキシサーバーを使うか</summary>

@@ -25,6 +25,12 @@ namespace Hand.Fendevio.Lambda
 			get { return t; }
 		}
 
+		/// <summary>使った項目の数</summary>
+		public int ItemCount
+		{
+			get { return items.Count; }
+		}
+
 		/// <summary>項目</summary>
 		public DataItem this[string fieldName_]
 		{

@@ -3,7 +3,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using Hand.Fendevio.Lambda;
 using Hand.Fendevio.Lambda.Print;
-using PrintShinkoku;
+using static Hand.Fendevio.Shohi20.PrintShinkoku;
 
 
 namespace Hand.Fendevio.Shohi20

@@ -250,7 +250,7 @@ namespace Hand.Fendevio.Lambda.Print
 			get
 			{
 				//調整画面のスタイルなら調整不要
-				return (!this.IsAdjust ? this.ADJUSTREGVALUE.Width / (this.ADJUSTREGVALUE.Width - Config.PrinterAdjust.Width) * (Config.PageScale / 100.0F) : 1);
+				return (!this.IsAdjust ? this.ADJUSTREGVALUE.Width / (this.ADJUSTREGVALUE.Width - Config.PrinterAdjust.Width) * ((float)Config.PageScale / 100.0F) : 1);
 			}
 		}
 		#endregion
@@ -265,7 +265,7 @@ namespace Hand.Fendevio.Lambda.Print
 			get
 			{
 				//調整画面のスタイルなら調整不要
-				return (!this.IsAdjust ? this.ADJUSTREGVALUE.Height / (this.ADJUSTREGVALUE.Height - Config.PrinterAdjust.Height) * (Config.PageScale / 100.0F) : 1);
+				return (!this.IsAdjust ? this.ADJUSTREGVALUE.Height / (this.ADJUSTREGVALUE.Height - Config.PrinterAdjust.Height) * ((float)Config.PageScale / 100.0F) : 1);
 			}
 		}
 		#endregion
@@ -1224,7 +1224,7 @@ namespace Hand.Fendevio.Lambda.Print
 			var fontName = isocrb_ ? this.Config.OcrFontName : font_.Name;
 			// A new font in mm is scaled by scaleW and disposed in finally; the caller's font is
 			// not changed.
-			font_ = new Font(fontName, font_.Size * this.scaleW, font_.Style, GraphicsUnit.Millimeter);
+			font_ = new Font(fontName, font_.Size * this.scaleW, font_.Style, GraphicsUnit.World);
 			try
 			{
 				float offset = font_.Size * stretch_;
@@ -1322,7 +1322,7 @@ namespace Hand.Fendevio.Lambda.Print
 			StringFormat format_, bool isjustify_, string[] text_, bool isminus_, bool isocrb_)
 		{
 			var fontName = isocrb_ ? this.Config.OcrFontName : font_.Name;
-			font_ = new Font(fontName, font_.Size * this.scaleW, font_.Style, GraphicsUnit.Millimeter);
+			font_ = new Font(fontName, font_.Size * this.scaleW, font_.Style, GraphicsUnit.World);
 
 			try
 			{
@@ -1371,7 +1371,7 @@ namespace Hand.Fendevio.Lambda.Print
 				return;
 
 			var fontName = isocrb_ ? this.Config.OcrFontName : font_.Name;
-			font_ = new Font(fontName, font_.Size * this.scaleW, font_.Style, GraphicsUnit.Millimeter);
+			font_ = new Font(fontName, font_.Size * this.scaleW, font_.Style, GraphicsUnit.World);
 			try
 			{
 				float offset = font_.Size * stretch_;
@@ -1546,7 +1546,7 @@ namespace Hand.Fendevio.Lambda.Print
 			if (text_.Length == 0) return;
 
 			var fontName = isocrb_ ? this.Config.OcrFontName : font_.Name;
-			font_ = new Font(fontName, (font_.Size * this.scaleW), font_.Style, GraphicsUnit.Millimeter);
+			font_ = new Font(fontName, (font_.Size * this.scaleW), font_.Style, GraphicsUnit.World);
 
 			try
 			{
@@ -1764,11 +1764,11 @@ namespace Hand.Fendevio.Lambda.Print
 					case "OCRB":
 					case "ＭＳ ゴシック":
 					default:
-						font_ = new Font(font_.Name, font_.Size * 0.9f, font_.Style, GraphicsUnit.Millimeter);
+						font_ = new Font(font_.Name, font_.Size * 0.9f, font_.Style, GraphicsUnit.World);
 						range_.Y += font_.Size / 10;
 						break;
 					case "OCR-B 申告書【＋,－】":
-						font_ = new Font(font_.Name, font_.Size * 1.2f, font_.Style, GraphicsUnit.Millimeter);
+						font_ = new Font(font_.Name, font_.Size * 1.2f, font_.Style, GraphicsUnit.World);
 						range_.Y -= font_.Size / 10;
 						break;
 				}
@@ -2349,13 +2349,13 @@ namespace Hand.Fendevio.Lambda.Print
 			IntPtr hModule = LoadLibraryEx(dllPath_, (IntPtr)0, 0x00000002);
 			try
 			{
-				if (hModule.ToInt32() == 0)
+				if (hModule == IntPtr.Zero)
 				{
 					throw new Exception(dllPath_ + "が見つかりません！");
 				}
 
 				IntPtr hRes = FindResource(hModule, id_, resType_);
-				if (hRes.ToInt32() == 0)
+				if (hRes == IntPtr.Zero)
 				{
 					throw new Exception(id_ + ":" + resType_ + " リソースが見つかりません！");
 				}
@@ -2369,7 +2369,7 @@ namespace Hand.Fendevio.Lambda.Print
 				IntPtr resData = LoadResource(hModule, hRes);
 				resData = LockResource(resData);
 
-				if (resData.ToInt32() == 0)
+				if (resData == IntPtr.Zero)
 				{
 					throw new Exception(id_ + ":" + resType_ + " リソースデータの読込に失敗しました。");
 				}
@@ -2904,7 +2904,7 @@ namespace Hand.Fendevio.Lambda.Print
 		private void DEBUG_FieldName_View(ref OutRecClass drawItem_)
 		{
 			drawItem_.Text[0] = GetFieldNumberString(drawItem_.FieldName, drawItem_.Text[0].Length);
-			drawItem_.Font = new Font(drawItem_.Font.Name, drawItem_.Font.Size * 0.8f, FontStyle.Regular, GraphicsUnit.Millimeter);
+			drawItem_.Font = new Font(drawItem_.Font.Name, drawItem_.Font.Size * 0.8f, FontStyle.Regular, GraphicsUnit.World);
 			drawItem_.Color = Color.Red;
 		}
 

@@ -6,18 +6,11 @@ namespace Hand.Fendevio.Lambda.Print
 	using System;
     using System.Collections;
 
-	using Hand.Drawing;
 	using Hand.Windows.Forms;
-	using Hand.Windows.Forms.Editors;
-	using Hand.Utility;
 
     using System.Data;
     using System.Data.OleDb;
-    using Hand.Database.Lambda;
-    using Hand.Fendevio.Lambda.Database;
-    using Hand.Batch.Schema;
 
-    using Settings = Hand.Fendevio.Lambda.Properties.Settings;
     using Convert = System.Convert;
 
 	/// <summary>
@@ -159,6 +152,9 @@ namespace Hand.Fendevio.Lambda.Print
 		/// <param name="e"></param>
 		protected override void OnBeginPrint(PrintEventArgs e)
 		{
+			// Mono leaves PrintAction at PrintToFile: set it from the controller as .NET does (its field has another name).
+			typeof(PrintEventArgs).GetField("action", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)?.SetValue(e,
+				this.PrintController.IsPreview ? PrintAction.PrintToPreview : this.PrinterSettings.PrintToFile ? PrintAction.PrintToFile : PrintAction.PrintToPrinter);
 			base.OnBeginPrint (e);
 
             // Page numbers run across all draw classes combined and start at 1.
@@ -285,8 +281,11 @@ namespace Hand.Fendevio.Lambda.Print
 
 
 
-                // Sets drawing units to millimetres before any draw class draws.
-                e.Graphics.PageUnit = GraphicsUnit.Millimeter;
+                // Sets drawing units to millimetres before any draw class draws: device units scaled by the
+                // world transform, since libgdiplus places text by the world transform only (fonts are in world units).
+                bool toPrinter = this.CurrentDrawClass.PrintAction == PrintAction.PrintToPrinter;
+                e.Graphics.PageUnit = toPrinter ? GraphicsUnit.Point : GraphicsUnit.Pixel;
+                e.Graphics.ScaleTransform((toPrinter ? 72f : e.Graphics.DpiX) / 25.4f, (toPrinter ? 72f : e.Graphics.DpiY) / 25.4f);
 
 
                 //--------------------------------------------------
