@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Drawing.Printing;
 using System.Windows.Forms;
 using Hand.Fendevio.Lambda;
 using Hand.Fendevio.Lambda.Print;
@@ -42,6 +43,8 @@ namespace Hand.Fendevio.Shohi20
 			{
 				Cursor = Cursors.WaitCursor;
 				Document.PrinterSettings = Printer.PrinterSettings;
+				// The preview leaves its own controller on the document (Mono), so the printer's is set again.
+				Document.PrintController = new StandardPrintController();
 				Document.Print();
 				if (Document.IsAbort) MessageMan.MessageShow("M91");
 			}

@@ -27,8 +27,10 @@ namespace Hand.Fendevio.Lambda.Print
 		/// <summary>プリンタの値を読む。無効なプリンタなら false</summary>
 		public bool Init(string printerName_)
 		{
-			PrinterSettings settings = new PrinterSettings { PrinterName = printerName_ };
-			if (!settings.IsValid) return false;
+			PrinterManager printer = new PrinterManager(PrintMode.白紙);
+			if (!printer.IsValid(printerName_)) return false;
+			printer.PrinterName = printerName_;
+			PrinterSettings settings = printer.PrinterSettings;
 			pageSettings = settings.DefaultPageSettings;
 			dpiX = pageSettings.PrinterResolution.X > 0 ? pageSettings.PrinterResolution.X : 300;
 			dpiY = pageSettings.PrinterResolution.Y > 0 ? pageSettings.PrinterResolution.Y : dpiX;

@@ -285,6 +285,7 @@ namespace Hand.Fendevio.Lambda.Print
                 // world transform, since libgdiplus places text by the world transform only (fonts are in world units).
                 bool toPrinter = this.CurrentDrawClass.PrintAction == PrintAction.PrintToPrinter;
                 e.Graphics.PageUnit = toPrinter ? GraphicsUnit.Point : GraphicsUnit.Pixel;
+                e.Graphics.ResetTransform();
                 e.Graphics.ScaleTransform((toPrinter ? 72f : e.Graphics.DpiX) / 25.4f, (toPrinter ? 72f : e.Graphics.DpiY) / 25.4f);
 
 

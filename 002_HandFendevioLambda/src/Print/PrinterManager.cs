@@ -8,29 +8,32 @@ namespace Hand.Fendevio.Lambda.Print
 {
 	/// <summary>
 	/// 印刷の方法（PrintMode）で使うプリンタ。プリンタ名は PrinterConfig に保存し、無い名前でもそのまま持つ
-	/// （印刷ダイアログが IsValid で調べて通常使うプリンタに戻す）。状態・種類・場所は CUPS から読む。
+	/// （印刷ダイアログが IsValid で調べて通常使うプリンタに戻す）。PrinterSettings は有る名前のときだけその
+	/// プリンタになる（Mono の PrinterSettings は無い名前で例外になる）。状態・種類・場所は CUPS から読む。
 	/// </summary>
 	public class PrinterManager
 	{
 		private readonly PrinterSettings printerSettings = new PrinterSettings();
+		private string printerName;
 
 		/// <summary>mode_ の保存してあるプリンタ（無ければ通常使うプリンタ）</summary>
 		public PrinterManager(PrintMode mode_)
 		{
 			PrintMode = mode_;
 			string name = new PrinterConfig(mode_).PrinterName;
-			if (!string.IsNullOrEmpty(name))
-			{
-				printerSettings.PrinterName = name;
-			}
+			PrinterName = string.IsNullOrEmpty(name) ? printerSettings.PrinterName : name;
 		}
 
 		public PrintMode PrintMode { get; private set; }
 
 		public string PrinterName
 		{
-			get { return printerSettings.PrinterName; }
-			set { printerSettings.PrinterName = value; }
+			get { return printerName; }
+			set
+			{
+				printerName = value;
+				if (IsValid(value)) printerSettings.PrinterName = value;
+			}
 		}
 
 		public PrinterSettings PrinterSettings
@@ -47,7 +50,7 @@ namespace Hand.Fendevio.Lambda.Print
 		{
 			get
 			{
-				if (!printerSettings.IsValid) return "利用できません";
+				if (!IsValid(PrinterName)) return "利用できません";
 				switch (CupsOption("printer-state"))
 				{
 					case "3": return "準備完了";

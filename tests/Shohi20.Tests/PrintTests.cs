@@ -1,0 +1,400 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Text.RegularExpressions;
+using System.Threading;
+using System.Windows.Forms;
+using Hand.Fendevio.Lambda;
+using Hand.Fendevio.Lambda.Print;
+using Hand.Fendevio.Shohi20;
+using Xunit;
+using PrintPreviewDialog = Hand.Fendevio.Shohi20.PrintPreviewDialog;
+
+namespace Shohi20.Tests
+{
+	/// <summary>
+	/// Printing through the real dialogs onto the CUPS PDF printer (the default printer, output in ~/PDF).
+	/// </summary>
+	public class PrintTests
+	{
+		[Fact]
+		public void PreviewShowsTheEnteredReturnAndPrintsItFromThePreview()
+		{
+			WithTempSettings(() =>
+			{
+				DataManager D = TestData.NewCalculatingDataManager();
+				D.MessageMan = new MessageManager();
+				D["K01000_T_1_1_28"].C = 1;
+				D["K01000_T_1_1_29"].C = 1;
+				D["S01000_T_3_1_5"].C = 1;
+				D["K01000_T_1_1_12"].S = "山田太郎";
+				D["X_KAZEIKIKANFROMyy"].C = 20;
+				D["M12000_T_1_1_5"].C = 10512345;
+
+				string title = null, pages = null;
+				DateTime since = DateTime.Now;
+				List<string> messages = Drive(() => Preview(Shohi(D), "S01000"), form =>
+				{
+					PrintPreviewDialog preview = form as PrintPreviewDialog;
+					if (preview == null || preview.LabelMaxPage.Text == "999") return false;
+					title = preview.Text;
+					pages = preview.LabelMaxPage.Text;
+					Assert.True(preview.ButtonPrintOption2.Visible);
+					preview.ButtonPrintOut.PerformClick();
+					preview.Close();
+					return true;
+				});
+
+				Assert.Empty(messages);
+				Assert.Equal("印刷プレビュー《消費税及び地方消費税の申告書（一般用）》", title);
+				Assert.Equal("1", pages);
+				string text = PrintedText(since);
+				Assert.Contains("消費税及び地方消費税の申告書（一般用）", text);
+				Assert.Matches(@"山田太郎", text);
+				Assert.Matches(@"自\s+平成\s+20\s+年", text);
+				Assert.Matches(@"①課税標準額\s+10,011,000", text);
+				Assert.Matches(@"⑨差引税額\s+400,400", text);
+				Assert.Matches(@"⑳納税額\s+100,100", text);
+				Assert.Matches(@"㉖消費税及び地方消費税の合計（納付又は還付）税額\s+500,500", text);
+				// Amounts of 0 are left blank, the return type prints as a word.
+				Assert.Matches(@"⑧控除不足還付税額\s*\n", text);
+				Assert.Matches(@"確定\s+申告書", text);
+			});
+		}
+
+		[Fact]
+		public void MultiPagePreviewPagesThroughAndZooms()
+		{
+			WithTempSettings(() =>
+			{
+				List<string> messages = Drive(() => Preview(Shohi(DataList(90), new MessageManager()), "DATLST"), form =>
+				{
+					PrintPreviewDialog preview = form as PrintPreviewDialog;
+					if (preview == null || preview.LabelMaxPage.Text == "999") return false;
+					Assert.Equal("3", preview.LabelMaxPage.Text);
+					Assert.False(preview.ButtonPrintOption2.Visible);
+					ToolStripButton next = Field<ToolStripButton>(preview, "ButtonNext");
+					ToolStripButton[] buttons = { next, next, preview.ButtonPrev, preview.ButtonLast, preview.ButtonFirst };
+					string[] shown = { "2", "3", "2", "3", "1" };
+					for (int i = 0; i < buttons.Length; i++)
+					{
+						buttons[i].PerformClick();
+						Assert.Equal(shown[i], preview.TextBoxPageNo.Text);
+						Assert.Equal(int.Parse(shown[i]) - 1, preview.PreviewControl.StartPage);
+					}
+					// Two pages side by side: the last screen starts on page 2.
+					preview.ButtonSplit2.PerformClick();
+					preview.ButtonLast.PerformClick();
+					Assert.Equal(2, preview.PreviewControl.Columns);
+					Assert.Equal("2", preview.TextBoxPageNo.Text);
+
+					// Double-click zooms in by 10 %, another button zooms out; the scale box sets the zoom.
+					MethodInfo doubleClick = typeof(Control).GetMethod("OnMouseDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic);
+					doubleClick.Invoke(preview.PreviewControl, new object[] { new MouseEventArgs(MouseButtons.Left, 2, 10, 10, 0) });
+					Assert.Equal(1.1, preview.PreviewControl.Zoom, 3);
+					doubleClick.Invoke(preview.PreviewControl, new object[] { new MouseEventArgs(MouseButtons.Right, 2, 10, 10, 0) });
+					Assert.Equal(1.0, preview.PreviewControl.Zoom, 3);
+					NumericUpDown scale = (NumericUpDown)typeof(HandPreviewDialog).GetField("numeditScale", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(preview);
+					scale.Value = 150;
+					Assert.Equal(1.5, preview.PreviewControl.Zoom, 3);
+					preview.Close();
+					return true;
+				});
+
+				Assert.Empty(messages);
+				// The layout of the preview is kept for the next one.
+				Assert.Equal(2, ConfigManager.GetInstance().Setting.PreviewColumn);
+				Assert.Equal(150m, ConfigManager.GetInstance().Setting.PreviewScale);
+			});
+		}
+
+		[Fact]
+		public void StatusListPreviewPrintsTheDataSetRowsOverItsPages()
+		{
+			WithTempSettings(() =>
+			{
+				DateTime since = DateTime.Now;
+				List<string> messages = Drive(() => Preview(Shohi(DataList(45), new MessageManager()), "DATLST"), form =>
+				{
+					PrintPreviewDialog preview = form as PrintPreviewDialog;
+					if (preview == null || preview.LabelMaxPage.Text == "999") return false;
+					Assert.Equal("2", preview.LabelMaxPage.Text);
+					preview.ButtonPrintOut.PerformClick();
+					preview.Close();
+					return true;
+				});
+
+				Assert.Empty(messages);
+				string text = PrintedText(since);
+				// 40 rows a page: row 41 starts page 2.
+				string[] pages = text.Split('\f');
+				Assert.Matches(@"1\s*／\s*2", pages[0]);
+				Assert.Matches(@"A0040\s+納税者40\s+確定\s+平成20\s*年.*作成中\s+2008/05/31", pages[0]);
+				Assert.DoesNotContain("A0041", pages[0]);
+				Assert.Matches(@"2\s*／\s*2", pages[1]);
+				Assert.Contains("A0045", pages[1]);
+			});
+		}
+
+		[Fact]
+		public void OcrPrintsTheReturnFieldsInNewAndOldFormatWithOrWithoutTheTaxOfficeItems()
+		{
+			WithTempSettings(() =>
+			{
+				DataManager D = TestData.NewDataManager();
+				D.MessageMan = new MessageManager();
+				D["X_NOZEISHANM"].S = "山田太郎";
+				D["S01000_T_1_1_1"].C = 10011000;
+				D["S01000_T_1_1_10"].C = 100000;
+				D["S02000_T_1_1_1"].C = 5000000;
+				D["S02000_T_1_1_10"].C = 70000;
+				D["S02000_T_4_2_1"].C = 80.5m;
+
+				// form, old format, leave out the tax office's items, print the interim payment anyway
+				var jobs = new[]
+				{
+					new { Kani = 0, Old = false, Except = false, Chukan = false },
+					new { Kani = 0, Old = true, Except = true, Chukan = false },
+					new { Kani = 1, Old = false, Except = true, Chukan = true },
+					new { Kani = 1, Old = true, Except = false, Chukan = false },
+				};
+				string label = null;
+				List<string> texts = new List<string>();
+				List<string> messages = Drive(() =>
+				{
+					using (PrintOCRDialog dialog = new PrintOCRDialog())
+					{
+						dialog.DataManager = D;
+						dialog.ShowDialog();
+					}
+				}, form =>
+				{
+					PrintOCRDialog dialog = form as PrintOCRDialog;
+					if (dialog == null) return false;
+					label = Field<Control>(dialog, "labelTitle").Text;
+					foreach (var job in jobs)
+					{
+						D["K01000_T_1_1_26"].C = job.Kani;
+						Field<CheckBox>(dialog, "checkBoxOld").Checked = job.Old;
+						Field<RadioButton>(dialog, job.Except ? "radioButtonExcept" : "radioButtonAll").Checked = true;
+						Field<CheckBox>(dialog, "checkBoxChukanNofu").Checked = job.Chukan;
+						DateTime since = DateTime.Now;
+						Field<Button>(dialog, "buttonPrintOut").PerformClick();
+						texts.Add(PrintedText(since, true));
+					}
+					dialog.Close();
+					return true;
+				});
+
+				Assert.Empty(messages);
+				Assert.Equal("申告書（一般用）", label);
+				// Only the fields are printed on the OCR sheet, not the captions; the old format has its amounts 10 mm to the left.
+				Assert.True(texts.All(t => !t.Contains("課税標準額")));
+				AssertAmount(texts[0], "10,011,000", 190);
+				Assert.Contains("山田太郎", texts[0]);
+				Assert.Contains("確定", texts[0]);
+				AssertAmount(texts[0], "100,000", 190);
+
+				AssertAmount(texts[1], "10,011,000", 180);
+				Assert.DoesNotContain("山田太郎", texts[1]);
+				Assert.DoesNotContain("確定", texts[1]);
+				Assert.DoesNotContain("100,000", texts[1]);
+
+				AssertAmount(texts[2], "5,000,000", 190);
+				AssertAmount(texts[2], "70,000", 190);
+				Assert.DoesNotContain("山田太郎", texts[2]);
+				Assert.Contains(">80.5<", texts[2]);
+
+				AssertAmount(texts[3], "5,000,000", 180);
+				Assert.Contains("山田太郎", texts[3]);
+				Assert.Contains("確定", texts[3]);
+			});
+		}
+
+		[Fact]
+		public void AnUnknownPrinterInTheSettingsIsReportedAndReplacedByTheDefaultPrinter()
+		{
+			WithTempSettings(() =>
+			{
+				PrinterConfig config = new PrinterConfig(PrintMode.OCR);
+				config.PrinterName = "NoSuchPrinter";
+				config.Save();
+				DataManager D = TestData.NewDataManager();
+				D.MessageMan = new MessageManager();
+				D["S01000_T_1_1_1"].C = 10011000;
+
+				string status = null, printerAfter = null, text = null;
+				List<string> messages = Drive(() =>
+				{
+					using (PrintOCRDialog dialog = new PrintOCRDialog())
+					{
+						dialog.DataManager = D;
+						dialog.ShowDialog();
+					}
+				}, form =>
+				{
+					PrintOCRDialog dialog = form as PrintOCRDialog;
+					if (dialog == null) return false;
+					status = Field<Control>(dialog, "labelStatus").Text;
+					// The first press finds the printer invalid, shows M75 and falls back to the default printer.
+					Field<Button>(dialog, "buttonPrintOut").PerformClick();
+					printerAfter = Field<ComboBox>(dialog, "comboBoxPrinters").Text;
+					DateTime since = DateTime.Now;
+					Field<Button>(dialog, "buttonPrintOut").PerformClick();
+					text = PrintedText(since);
+					Field<Button>(dialog, "buttonClose").PerformClick();
+					return true;
+				});
+
+				Assert.Equal(new[] { "M75" }, messages);
+				Assert.Equal("状態　 ： 利用できません", status);
+				Assert.Equal("PDF", printerAfter);
+				Assert.Contains("10,011,000", text);
+				// Closing saves the printer now chosen into the settings file.
+				ConfigManager.GetInstance().SettingReset();
+				ConfigManager.GetInstance().Load();
+				Assert.Equal("PDF", new PrinterConfig(PrintMode.OCR).PrinterName);
+			});
+		}
+
+		#region helpers
+		private static object Shohi(params object[] args_)
+		{
+			return Activator.CreateInstance(typeof(PrintOCRDialog).Assembly.GetType("Hand.Fendevio.Shohi20.PrintShohi"), args_);
+		}
+
+		private static void Preview(object shohi_, string id_)
+		{
+			shohi_.GetType().GetMethod("Preview").Invoke(shohi_, new object[] { id_, -1 });
+		}
+
+		/// <summary>The status dialog's list: one table of data files.</summary>
+		private static DataSet DataList(int count_)
+		{
+			DataSet ds = new DataSet();
+			DataTable table = ds.Tables.Add("DATLST");
+			foreach (string column in new[] { "NO", "NAME", "KUBUN", "NENDO", "STATUS", "DATETIME" })
+			{
+				table.Columns.Add(column);
+			}
+			for (int i = 1; i <= count_; i++)
+			{
+				table.Rows.Add("A" + i.ToString("0000"), "納税者" + i, "確定", "平成20年4月1日～平成21年3月31日", "作成中", "2008/05/31");
+			}
+			return ds;
+		}
+
+		private static T Field<T>(Form form_, string name_)
+		{
+			for (Type type = form_.GetType(); type != null; type = type.BaseType)
+			{
+				FieldInfo field = type.GetField(name_, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly);
+				if (field != null) return (T)field.GetValue(form_);
+			}
+			throw new ArgumentException(name_);
+		}
+
+		/// <summary>Settings go to a temporary file and are reset afterwards.</summary>
+		private static void WithTempSettings(Action test_)
+		{
+			ConfigManager configManager = ConfigManager.GetInstance();
+			string dir = TestData.NewTempDirectory();
+			string fileName = configManager.Setting.FileName;
+			try
+			{
+				configManager.SettingReset();
+				configManager.Setting.FileName = Path.Combine(dir, ConfigManager.SETTING_FILENAME);
+				test_();
+			}
+			finally
+			{
+				configManager.SettingReset();
+				configManager.Setting.FileName = fileName;
+				Directory.Delete(dir, true);
+			}
+		}
+
+		/// <summary>
+		/// Runs show_, which opens modal dialogs, while a timer hands each open form to answer_ until it returns
+		/// true. Message dialogs are closed by a second timer (one that is busy in a tick does not tick again) and
+		/// their titles returned.
+		/// </summary>
+		private static List<string> Drive(Action show_, Func<Form, bool> answer_)
+		{
+			List<string> messages = new List<string>();
+			bool answered = false;
+			DateTime limit = DateTime.Now.AddMinutes(2);
+			using (System.Windows.Forms.Timer messageTimer = new System.Windows.Forms.Timer())
+			using (System.Windows.Forms.Timer answerTimer = new System.Windows.Forms.Timer())
+			{
+				messageTimer.Interval = answerTimer.Interval = 200;
+				messageTimer.Tick += delegate
+				{
+					foreach (FormMessage message in Application.OpenForms.OfType<FormMessage>().Where(f => f.Visible).ToList())
+					{
+						messages.Add(message.Text);
+						message.Close();
+					}
+					if (DateTime.Now > limit)
+					{
+						foreach (Form open in Application.OpenForms.Cast<Form>().ToList()) open.Close();
+					}
+				};
+				answerTimer.Tick += delegate
+				{
+					foreach (Form open in Application.OpenForms.Cast<Form>().Where(f => f.Visible && !(f is FormMessage)).ToList())
+					{
+						if (!answered && answer_(open))
+						{
+							answered = true;
+						}
+					}
+				};
+				messageTimer.Start();
+				answerTimer.Start();
+				show_();
+			}
+			Assert.True(answered, "the dialog did not come up");
+			return messages;
+		}
+
+		/// <summary>The text (or, with bbox_, the words with their boxes) of the first PDF the printer writes after since_.</summary>
+		private static string PrintedText(DateTime since_, bool bbox_ = false)
+		{
+			string dir = Path.Combine(Environment.GetEnvironmentVariable("HOME"), "PDF");
+			for (int i = 0; i < 150; i++)
+			{
+				FileInfo pdf = Directory.Exists(dir)
+					? new DirectoryInfo(dir).GetFiles("*.pdf").Where(f => f.LastWriteTime >= since_.AddSeconds(-1)).OrderBy(f => f.LastWriteTime).FirstOrDefault()
+					: null;
+				if (pdf != null)
+				{
+					Thread.Sleep(500);
+					using (Process process = Process.Start(new ProcessStartInfo("pdftotext", (bbox_ ? "-bbox" : "-layout") + " \"" + pdf.FullName + "\" -")
+						{ UseShellExecute = false, RedirectStandardOutput = true }))
+					{
+						string text = process.StandardOutput.ReadToEnd();
+						process.WaitForExit();
+						pdf.Delete();
+						return text;
+					}
+				}
+				Thread.Sleep(200);
+			}
+			throw new TimeoutException("no PDF in " + dir);
+		}
+
+		/// <summary>The amount is on the sheet, its right edge at right_ mm.</summary>
+		private static void AssertAmount(string bbox_, string amount_, float right_)
+		{
+			Match word = Regex.Match(bbox_, "xMax=\"([0-9.]+)\"[^>]*>" + Regex.Escape(amount_) + "<");
+			Assert.True(word.Success, amount_ + " is not on the sheet");
+			Assert.InRange(float.Parse(word.Groups[1].Value, System.Globalization.CultureInfo.InvariantCulture) * 25.4f / 72f, right_ - 2, right_ + 2);
+		}
+		#endregion
+	}
+}
