@@ -6,7 +6,6 @@ namespace Hand.Fendevio.Lambda.Print
 	using System;
     using System.Collections;
 
-	using Hand.Windows.Forms;
 
     using System.Data;
     using System.Data.OleDb;
