@@ -163,7 +163,7 @@ namespace Hand.Fendevio.Lambda.Print
 				N(OutFormat.小数以下桁数, 0), N(OutFormat.切捨単位, 1), N(OutFormat.固定桁数, 0), OutFormat.ゼロ補完 ? "1" : "",
 				OutFormat.カナ変換 == FormatClass.ConvertKana.なし ? "" : OutFormat.カナ変換.ToString(),
 				N(Size.Width, 0), N(Size.Height, 0), N(Repeat, 1), IsMoveV ? "1" : "", N(Rotate, 0), N(Stretch, 1), style,
-				Font.Name == DefaultFont ? "" : Font.Name, Font.Style == FontStyle.Regular ? "" : Font.Style.ToString(),
+				(Font.OriginalFontName ?? Font.Name) == DefaultFont ? "" : Font.OriginalFontName ?? Font.Name, Font.Style == FontStyle.Regular ? "" : Font.Style.ToString(),
 				Color.ToArgb() == Color.Black.ToArgb() ? "" : Color.IsNamedColor ? Color.Name : "#" + Color.ToArgb().ToString("X8"),
 				N(Pen.太さ, DefaultPen), Pen.線種 == DashStyle.Solid ? "" : Pen.線種.ToString(),
 				N(Pos[0].X, 0), N(Pos[0].Y, 0), N(Pos[1].X, 0), N(Pos[1].Y, 0), N(Pos[2].X, 0), N(Pos[2].Y, 0),
