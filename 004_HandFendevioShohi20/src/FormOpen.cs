@@ -19,7 +19,7 @@ namespace Hand.Fendevio.Shohi20
 			this.userControlDataList1.Check.IsUse = false;
 			this.userControlDataList1.SyohiKazeiKikan.IsUse = true;
 			this.userControlDataList1.JigyoNendo.IsUse = false;
-			// 一覧の印刷（DataListPreview）は印刷が組み込まれてから
+			// 一覧の印刷（DataListPreview）はステータス変更と繰越の画面で行う
 			this.ultraToolbarsManager1.Tools["Preview"].SharedProps.Visible = false;
 		}
 

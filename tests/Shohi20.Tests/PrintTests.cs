@@ -272,12 +272,12 @@ namespace Shohi20.Tests
 			shohi_.GetType().GetMethod("Preview").Invoke(shohi_, new object[] { id_, -1 });
 		}
 
-		/// <summary>The status dialog's list: one table of data files.</summary>
+		/// <summary>The status dialog's list: one table of data files with the list's column keys (UserControlDataList.GetDataSet).</summary>
 		private static DataSet DataList(int count_)
 		{
 			DataSet ds = new DataSet();
 			DataTable table = ds.Tables.Add("DATLST");
-			foreach (string column in new[] { "NO", "NAME", "KUBUN", "NENDO", "STATUS", "DATETIME" })
+			foreach (string column in new[] { "X_Number", "X_NOZEISHANM", "SinkokuKubun", "SyohiKazeiKikan", "X_STATUS", "LastWriteTime" })
 			{
 				table.Columns.Add(column);
 			}
