@@ -99,7 +99,7 @@ namespace Hand.Fendevio.Lambda
                 removeCount = newDB_.LOGLST.Count - maxCount;
                 for (int i = 0; i < removeCount; i++)
                 {
-                    newDB_.LOGLST[i].Delete();
+                    newDB_.LOGLST[0].Delete();
                 }
                 oldLogDB.LOGLST.Clear(); //delete all old log
             }
@@ -110,7 +110,7 @@ namespace Hand.Fendevio.Lambda
                 removeCount = oldLogDB.LOGLST.Count + newDB_.LOGLST.Count - maxCount;
                 for (int i = 0; i < removeCount; i++)
                 {
-                    oldLogDB.LOGLST[i].Delete();
+                    oldLogDB.LOGLST[0].Delete();
                 }
             }
 

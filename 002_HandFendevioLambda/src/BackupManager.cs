@@ -1,9 +1,7 @@
 using System;
 using System.Collections.Generic;
-using Hand.Denshi;
 using System.IO;
 using System.Windows.Forms;
-using Hand.FendevioShared;
 
 namespace Hand.Fendevio.Lambda
 {
@@ -304,11 +302,10 @@ namespace Hand.Fendevio.Lambda
                                     if (dialog_ is DialogProgress2 && (dialog_ as DialogProgress2).MessageShow(
                                         messageMan, "M53",
                                         new string[] {
-                                        Path.GetFileName(srcPath), 
                                         BackupOrRestore,
-                                        Path.GetDirectoryName(srcPath),
+                                        srcPath,
                                         srcInfo.LastWriteTime.ToString(),
-                                        Path.GetDirectoryName(destPath), 
+                                        destPath, 
                                         destInfo.LastWriteTime.ToString()}) == "M53Yes")
                                     {
                                         FileRoutines.CopyFile(

@@ -77,7 +77,7 @@ namespace Hand.Fendevio.Lambda
 		protected System.Windows.Forms.Label labelFileName;
 		protected System.Windows.Forms.Label labelCopySize;
 		protected System.Windows.Forms.ProgressBar progressBar;
-		private System.Windows.Forms.ProgressBar progressBarAuto;
+		protected System.Windows.Forms.ProgressBar progressBarAuto;
 		private System.Windows.Forms.Button buttonCancel;
 	}
 }

@@ -1,3 +1,6 @@
+using System;
+using System.Windows.Forms;
+
 namespace Hand.Fendevio.Lambda
 {
 	/// <summary>
@@ -15,6 +18,29 @@ namespace Hand.Fendevio.Lambda
 		public void SetSubString(string text_)
 		{
 			OnUiThread(delegate { labelCopySize.Text = text_; });
+		}
+
+		/// <summary>全体の進み具合（％）。設定すると全体の表示が割合の表示になる</summary>
+		public void SetPosition2(int percent_)
+		{
+			OnUiThread(delegate
+			{
+				progressBarAuto.Style = ProgressBarStyle.Continuous;
+				progressBarAuto.Value = Math.Max(0, Math.Min(100, percent_));
+			});
+		}
+
+		/// <summary>
+		/// 処理側からメッセージを画面のスレッドで表示し、押されたボタンのIDを返す。キャンセルされた後は表示せずに "" を返す。
+		/// </summary>
+		public string MessageShow(MessageManager messageMan_, string id_, string[] args_)
+		{
+			string result = "";
+			if (DialogResult != DialogResult.Cancel)
+			{
+				Invoke((MethodInvoker)delegate { result = messageMan_.MessageShow(id_, args_); });
+			}
+			return result;
 		}
 
 		/// <summary>処理側から中断して閉じる</summary>
