@@ -10,6 +10,9 @@ namespace Hand.Fendevio.Lambda
 	{
 		protected DataManager D;
 
+		/// <summary>計算で出すメッセージ（FormMainBase が設定する）</summary>
+		public MessageManager MessageMan { get; set; }
+
 		public CalcManager(DataManager dataManager_)
 		{
 			D = dataManager_;

@@ -8,7 +8,6 @@ using System.Collections.Generic;
 using System.Threading;
 using System.Management;
 using Hand.Fendevio.BeltaRio;
-using Hand.Fendevio.Masterdata;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win;
 using Microsoft.VisualBasic.FileIO;
@@ -799,7 +798,7 @@ namespace Hand.Fendevio.Lambda
                                                 count++;
                                                 dialog.SetCopyCount(count + @"/" + selectCount + "ファイル中");
                                                 dialog.SetCopySize(System.IO.Path.GetFileName(fileName));
-                                                convertProc_(fileName);
+                                                convertProc_(_dataManager);
                                             }
                                             catch (LambdaCancelException e)
                                             {

@@ -18,7 +18,6 @@ using Infragistics.Win.UltraWinStatusBar;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinDock;
-using Infragistics.Shared;
 
 using Hand.Fendevio;
 using Hand.Fendevio.Lambda.Controls;
@@ -117,7 +116,7 @@ namespace Hand.Fendevio.Lambda
                                 // configured. Files in use are listed as errors and are never
                                 // converted.
                                 if (LambdaMainProperty.ExclusionCheckFileName != "" &&
-                                    this.OldFendevioDataIsInUse(_dataManager, fileName) == true)
+                                    FormMainBase.OldFendevioDataIsInUse(_dataManager, fileName) == true)
                                 {
                                     fileNameErrM += "　　" + number + "　－　" + name + Environment.NewLine;
                                     continue;
@@ -173,7 +172,7 @@ namespace Hand.Fendevio.Lambda
                                         this.messageManagerLambda.MessageLogComWriter.SilentFlag = true;
 
                                         //このメソッドの終了を待って次へ進む為、非同期ではない
-                                        convertProc_();
+                                        convertProc_(_dataManager);
 
                                         count++;
                                         // ダイアログを閉じます
@@ -302,7 +301,7 @@ namespace Hand.Fendevio.Lambda
                                 }
                             }
                             //メッセージ表示
-                            string fileNameLastM = ret ? "現在最後に作成したファイル" + Environment.NewLine + "「" + number + "　－　" + name + "」" + Environment.NewLine + "を開いています" : "";
+                            string fileNameLastM = ret ? "現在最後に作成したファイル" + Environment.NewLine + "「" + _dataManager["X_Number"].S + "　－　" + Utility.RemoveAttentionString(_dataManager[LambdaMainProperty.NameField].S) + "」" + Environment.NewLine + "を開いています" : "";
                             // Only successes give M65, only failures give M69, and both give M66.
                             // With neither, no message is shown.
                             if (fileNameErrM == "")
@@ -348,11 +347,11 @@ namespace Hand.Fendevio.Lambda
             catch (Exception ex)
             {
                 //各種固有のエラーハンドルを行う
-                if (ex is LambdaException && (ex as LambdaException).InnerException.Message == "DBError:2")
+                if (ex is LambdaException && ex.InnerException != null && (ex as LambdaException).InnerException.Message == "DBError:2")
                 {
                     this.messageManagerLambda.MessageShow("M71", new string[] { ProcessCaption_, new LambdaException("", ex).GetExceptionDetailString() });
                 }
-                else if (ex is LambdaException && (ex as LambdaException).InnerException.Message == "DBError:3")
+                else if (ex is LambdaException && ex.InnerException != null && (ex as LambdaException).InnerException.Message == "DBError:3")
                 {
                     this.messageManagerLambda.MessageShow("M72", new string[] { ProcessCaption_, new LambdaException("", ex).GetExceptionDetailString() });
                 }

@@ -14,9 +14,6 @@ using Hand.Fendevio;
 using Hand.Fendevio.Lambda.Controls;
 using Hand.Fendevio.BeltaRio;
 using Hand.Fendevio.Athena.DenshiMaster;
-using Hand.Fendevio.Aphrodite;
-using Hand.Fendevio.ELTAX;
-using Hand.Fendevio.Zephyr;
 
 namespace Hand.Fendevio.Lambda
 {

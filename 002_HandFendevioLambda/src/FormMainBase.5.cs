@@ -489,7 +489,7 @@ namespace Hand.Fendevio.Lambda
 
         protected virtual void RecalculationProc()
         {
-            //再計算はしない
+            _calcManager.Recalculate();
         }
 
         private void ultraTreeTyohyoMenu_MouseEnterElement(object sender, UIElementEventArgs e)

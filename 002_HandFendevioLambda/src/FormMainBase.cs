@@ -6,12 +6,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Diagnostics;
 using System.Runtime.InteropServices;
-using Commons = Hand.Fendevio.Lambda.LambdaCommon;
-using CommonTool = Hand.Fendevio.Lambda.LambdaCommon.Tool;
-using CommonTools = Hand.Fendevio.Lambda.LambdaCommon.Tools;
-using CommonClass = Hand.Fendevio.Lambda.LambdaCommon.Class;
 using Hand.Fendevio.Lambda.Controls;
-using Hand.Fendevio.Lambda.OthersK;
 using Infragistics.Win.UltraWinToolbars;
 using Infragistics.Win.UltraWinStatusBar;
 using Microsoft.Win32;
@@ -237,7 +232,7 @@ namespace Hand.Fendevio.Lambda {
                     // state reaches the data manager only in debug mode.
                     this.Toolbars.Tools["デバッグ"].SharedProps.Visible = this.configManager.Setting.IsDebugMode;
                     if (this.configManager.Setting.IsDebugMode) {
-                        this._dataManager.IsCompress = (this.Toolbars.Tools["非圧縮"] as StateButtonTool).Checked;
+                        this._dataManager.IsCompress = !(this.Toolbars.Tools["非圧縮"] as StateButtonTool).Checked;
                         this._dataManager.IsHenkanMode = (this.Toolbars.Tools["繰越変換モード"] as StateButtonTool).Checked;
                     }
                     // Hidden at every start, whatever the restored toolbar layout says.

@@ -24,8 +24,8 @@ namespace Shohi20.Tests
 			{
 				// A.dll replaces a file not installed yet, B.dll the installed version listed; C.dll's listed version is not installed.
 				WriteList(serverDir, Entry(serverDir, "A.dll", "aaa", "", 0, "Missing.dll", "0123"),
-					Entry(serverDir, "B.dll", "bbb", "", 0, "Shohi20.dll", installedMD5),
-					Entry(serverDir, "C.dll", "ccc", "", 0, "Shohi20.dll", "0123"));
+					Entry(serverDir, "B.dll", "bbb", "", 0, "Shohi20.exe", installedMD5),
+					Entry(serverDir, "C.dll", "ccc", "", 0, "Shohi20.exe", "0123"));
 				ProgramFiles result = null;
 				using (UpdateServer server = new UpdateServer(serverDir))
 				{
