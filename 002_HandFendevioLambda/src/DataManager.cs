@@ -59,7 +59,7 @@ namespace Hand.Fendevio.Lambda
 		/// <summary>保存状態（Modified）の変化</summary>
 		public event InvokeChangeSaveState ChangeSaveState;
 
-		/// <summary>再計算ツールバーの表示（リアルタイム計算をしないときに表示）</summary>
+		/// <summary>再計算ツールバーの表示（リアルタイム計算をしないときに表示）。データを新規作成・読込んだときと AllCalculate の設定で起きる。</summary>
 		public event InvokeChangeRecalcState ChangeRecalcState;
 
 		/// <summary>変更イベントを起こすか（一括変換の間は false）</summary>
@@ -228,6 +228,7 @@ namespace Hand.Fendevio.Lambda
 		{
 			Clear();
 			IsDataAlive = true;
+			if (ChangeRecalcState != null) ChangeRecalcState(!allCalculate);
 			FilePath = TempFilePath;
 			StartTimer();
 		}
@@ -304,6 +305,7 @@ namespace Hand.Fendevio.Lambda
 				InvokeEvent = invoke;
 			}
 			IsDataAlive = true;
+			if (ChangeRecalcState != null) ChangeRecalcState(!allCalculate);
 			Modified = false;
 		}
 

@@ -453,6 +453,18 @@ namespace Hand.Fendevio.Lambda {
         /// デフォルトでの設定ファイルが無い時に作成する。
         /// </summary>
         private void MakeDefaultSettingXml( ) {
+            // UltraSettingReset が読む出荷状態のレイアウト
+            try {
+                string filename = Path.Combine(Application.StartupPath, "ultraToolbarsManagerDefault.xml");
+                if (!File.Exists(filename)) {
+                    this.ultraToolbarsManager1.SaveAsXml(filename, true);
+                }
+                filename = Path.Combine(Application.StartupPath, "ultraDockManagerDefault.xml");
+                if (!File.Exists(filename)) {
+                    this.ultraDockManager1.SaveAsXML(filename);
+                }
+            } catch (Exception exp) {
+            }
         }
 
         /// <summary>

@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Hand.Fendevio.Lambda;
+using Hand.Fendevio.Lambda.Controls;
 using Hand.Fendevio.Shohi20;
 using Infragistics.Win.UltraWinStatusBar;
 using Xunit;
@@ -48,8 +49,14 @@ namespace Shohi20.Tests
 			if (form != null && !form.IsDisposed)
 			{
 				// unsaved data is thrown away
-				Driver.Run(() => { form.Close(); Pump(); return DialogResult.None; },
-					() => !Visible<FormMessage>() || Answer("データ保存の確認", "いいえ(&N)"));
+				using (Timer timer = new Timer())
+				{
+					timer.Interval = 100;
+					timer.Tick += delegate { Driver.Active<FormMessage>(m => Driver.ClickButton(m, "いいえ(&N)")); };
+					timer.Start();
+					form.Close();
+					Pump();
+				}
 				form.Dispose();
 			}
 			string recovery = new DataManager { Ban = "20" }.TempFilePath;
@@ -67,6 +74,9 @@ namespace Shohi20.Tests
 		#region driving
 		private FormMain Start(params Func<bool>[] steps)
 		{
+			// CalculateMain adds its calculation order to a static list each time it is made: one order, as in a run of the program
+			((System.Collections.IList)typeof(CalculateMain).GetField("calculateOrder", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic)
+				.GetValue(null)).Clear();
 			form = new FormMain();
 			Driver.Run(() => { form.Show(); Pump(); return DialogResult.None; }, steps);
 			return form;
@@ -137,6 +147,62 @@ namespace Shohi20.Tests
 		{
 			get { return (FormMDIBase)form.ActiveMdiChild; }
 		}
+
+		private static void Type(FormMDIBase screen, string field, string text)
+		{
+			screen.MoveFieldNo(field, 0);
+			screen.Row.Editor.Text = text;
+			(screen.Row.Editor as IInputCompo).LeaveCell();
+		}
+
+		private static string Value(FormMDIBase screen, string field)
+		{
+			screen.MoveFieldNo(field, 0);
+			return screen.Row.Editor.Text;
+		}
+
+		private bool Enabled(string key)
+		{
+			return form.Toolbars.Tools[key].SharedProps.Enabled;
+		}
+
+		/// <summary>Closes the dialog of this class when it is shown (by name: some are internal or still stand-ins).</summary>
+		private static Func<bool> Closes(string className)
+		{
+			return () =>
+			{
+				Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.Modal);
+				if (dialog == null) return false;
+				Assert.Equal(className, dialog.GetType().Name);
+				return Driver.Close(dialog);
+			};
+		}
+
+		/// <summary>Saves under this path in the save dialog.</summary>
+		private static Func<bool> SaveAs(string path)
+		{
+			return () =>
+			{
+				Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.Text == "Save As");
+				if (dialog == null) return false;
+				Driver.FindAll<ComboBox>(dialog).First(c => c.Text.EndsWith(".shz")).Text = path;
+				return Driver.ClickButton(dialog, "Save");
+			};
+		}
+
+		/// <summary>A return saved in the work folder</summary>
+		private string SaveReturn(string number, params string[] fieldsAndValues)
+		{
+			DataManager D = TestData.NewCalculatingDataManager();
+			D.New();
+			D["X_Number"].S = number;
+			D["X_Ban"].S = "20";	// the open dialog lists this edition's returns
+			for (int i = 0; i < fieldsAndValues.Length; i += 2) D[fieldsAndValues[i]].S = fieldsAndValues[i + 1];
+			D.FilePath = Path.Combine(work, number + ".shz");
+			D.Save(false);
+			D.CloseProcess();
+			return D.FilePath;
+		}
 		#endregion
 
 		[Fact]
@@ -181,6 +247,215 @@ namespace Shohi20.Tests
 			Assert.Equal(23, Shown("届出書").Length);
 			Assert.Equal(Shown("申告書"), form.TreeTyohyo.Nodes["申告書"].Nodes.Where(n => n.Visible).Select(n => n.Key));
 			Assert.True(form.TreeTyohyo.Nodes.All(n => n.Enabled));
+		}
+
+		[Fact]
+		public void AmountsWaitForRecalculationWhileRealTimeCalculationIsOff()
+		{
+			config.Setting.IsRealTimeCalc = false;
+			Start();
+			Click("新規作成");
+			Assert.True(form.Toolbars.Toolbars["再計算ツールバー"].Visible);
+			Click("M01000_SINKOKU");
+			Type(Screen, "M01000_T_2_2_2", "10,500");
+			Assert.Equal("", Value(Screen, "M01000_T_2_2_4"));	// not calculated yet
+
+			Click("再計算");
+			Assert.Equal("10,000", Value(Screen, "M01000_T_2_2_4"));	// 10,500 without the 5% tax
+		}
+
+		[Fact]
+		public void SaveSaveAsOpenAndTheRecentFilesWorkOnTheWorkFolder()
+		{
+			// a simplified-tax return with the tables of the other rules
+			string c = SaveReturn("C001", "K01000_T_1_1_26", "1", "K01000_T_1_1_27", "0", "K01000_T_1_1_28", "1", "K01000_T_1_1_29", "1");
+			Start();
+			Click("新規作成");
+			Type(Screen, "X_Number", "A001");
+			Assert.True(Enabled("保存"));
+			Click("保存", SaveAs(Path.Combine(work, "A001.shz")), () => Answer("保存完了", "&OK"));
+			Assert.False(Enabled("保存"));
+			Type(Screen, "X_Number", "B001");
+			Click("別名で保存する", SaveAs(Path.Combine(work, "B001.shz")), () => Answer("保存完了", "&OK"));
+			Assert.Equal(new[] { "A001.shz", "B001.shz", "C001.shz" }, Directory.GetFiles(work).Select(Path.GetFileName).OrderBy(n => n));
+			Click("閉じる");
+			Assert.Empty(form.MdiChildren);
+
+			Click("開く",
+				() =>
+				{
+					FormOpen open = Application.OpenForms.OfType<FormOpen>().SingleOrDefault();
+					DataGridView grid = open == null ? null : Driver.Find<Infragistics.Win.UltraWinGrid.UltraGrid>(open);
+					if (grid == null || grid.Rows.Count < 3) return false;
+					foreach (DataGridViewRow row in grid.Rows) row.Selected = (string)((System.Data.DataRowView)row.DataBoundItem)["X_Number"] == "C001";
+					return true;
+				},
+				() => Driver.ClickTool(Application.OpenForms.OfType<FormOpen>().Single(), "開く(&O)"));
+			Assert.Equal("K01000_KIHON", Screen.Name);
+			Assert.Equal("C001", Value(Screen, "X_Number"));
+			Assert.Equal(new[] { "S02000_SINKOKU", "H04000_SINKOKU", "H05200_SINKOKU", "H06000_SINKOKU", "M03000_SINKOKU", "M05000_SINKOKU",
+				"M07000_SINKOKU", "M09000_SINKOKU", "M12000_SINKOKU", "M14000_SINKOKU" }, Shown("申告書"));
+
+			// ファイル > 最近開いたデータ lists the files last saved and opened; a click on one opens it
+			Assert.Equal(new[] { c, Path.Combine(work, "B001.shz"), Path.Combine(work, "A001.shz") }, config.Setting.OpenFileLog);
+			ToolStripDropDownItem file = (ToolStripDropDownItem)form.MainMenuStrip.Items[0];
+			file.ShowDropDown();
+			ToolStripDropDownItem recent = (ToolStripDropDownItem)file.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "最近開いたデータ(&R)");
+			Assert.True(recent.Enabled);
+			recent.ShowDropDown();
+			Pump();
+			DataGridView list = Driver.Find<Infragistics.Win.UltraWinGrid.UltraGrid>(recent.DropDown);
+			Assert.Equal(3, list.Rows.Count);
+			DataGridViewRow b = list.Rows.Cast<DataGridViewRow>().Single(r => (string)((System.Data.DataRowView)r.DataBoundItem)["X_Number"] == "B001");
+			list.ClearSelection();
+			b.Selected = true;
+			System.Drawing.Rectangle cell = list.GetRowDisplayRectangle(b.Index, false);
+			typeof(Control).GetMethod("OnMouseClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+				.Invoke(list, new object[] { new MouseEventArgs(MouseButtons.Left, 1, cell.X + 20, cell.Y + cell.Height / 2, 0) });
+			Pump();
+			file.HideDropDown();
+			Assert.Equal("B001", Value(Screen, "X_Number"));
+			Assert.Equal(Path.Combine(work, "B001.shz"), config.Setting.OpenFileLog[0]);
+		}
+
+		[Fact]
+		public void CloseAllAndExitAskFirstAndExitKeepsUnsavedChangesOnCancel()
+		{
+			Start();
+			Click("新規作成");
+			Click("S01000_SINKOKU");
+			Assert.Equal(2, form.MdiChildren.Length);
+			string question = null;
+			Click("すべて閉じる", () => Driver.Active<FormMessage>(m => { question = Driver.AllText(m); Driver.ClickButton(m, "&OK"); }));
+			Assert.Contains("2個の帳票が開かれています", question);
+			Assert.Empty(form.MdiChildren);
+
+			// the harmless mistake: exiting with unsaved changes asks, and Cancel keeps the window and the changes
+			Click("K01000_KIHON");
+			Type(Screen, "X_Number", "A001");
+			Click("終了", () => Driver.Active<FormMessage>(m => { question = m.Text + "\n" + Driver.AllText(m); Driver.ClickButton(m, "キャンセル"); }));
+			Assert.False(form.IsDisposed);
+			Assert.Contains("データ保存の確認", question);
+			Assert.Contains("データを保存しますか？", question);
+			Assert.Contains("M11-03", question);
+			Assert.Equal("A001", Value(Screen, "X_Number"));
+
+			Click("終了", () => Answer("データ保存の確認", "いいえ(&N)"));
+			Assert.True(form.IsDisposed);
+			Assert.Empty(Directory.GetFiles(work));
+		}
+
+		[Fact]
+		public void AReturnAutosavedBeforeTheRunWasKilledIsRecoveredAtTheNextStart()
+		{
+			Start();
+			Click("新規作成");
+			Type(Screen, "X_Number", "R001");
+			form.AutoSaveProc(null, null);	// what the autosave timer runs
+			// the run is killed: the window goes away without closing
+			form.Dispose();
+
+			Start(() => Driver.Active<DialogDataRecovery>(d => Driver.ClickButton(d, "回復する")));
+			Assert.Equal("K01000_KIHON", Screen.Name);
+			Assert.Equal("R001", Value(Screen, "X_Number"));
+			Assert.True(Enabled("保存"));
+		}
+
+		[Fact]
+		public void TabViewShowsTheScreenMaximizedUnderTabsAndBack()
+		{
+			Start();
+			Click("新規作成");
+			Click("S01000_SINKOKU");
+			Click("タブ表示");
+			Assert.Equal(FormWindowState.Maximized, form.ActiveMdiChild.WindowState);
+			ToolStrip tabs = Driver.FindAll<ToolStrip>(form).Single(t => t.Visible && t.Items.Count == 2 && t.Items[0].Text == "基本情報");
+			Assert.Equal("消費税及び地方消費税の申告書（一般用）", tabs.Items[1].Text);
+
+			Click("タブ表示");
+			Assert.True(form.MdiChildren.All(f => f.WindowState == FormWindowState.Normal));
+			Assert.False(tabs.Visible);
+		}
+
+		[Fact]
+		public void TheDataCommandsOpenTheirDialogs()
+		{
+			config.Setting.OldFendevioDataDirectory = dir;
+			Start();
+			Click("バックアップ", Closes("FormBackup"));
+			Click("リストア", Closes("FormBackup"));
+			Click("削除", Closes("FormDelete"));
+			Click("ステータス変更", Closes("FormStatusEdit"));
+			Click("データ繰越New", Closes("FormKurikoshi"));
+			Click("データ繰越Old", Closes("FormOldKurikoshi"));
+			Click("修正申告データ作成", Closes("FormSyusei"));
+		}
+
+		[Fact]
+		public void ThePrintCommandsOpenTheirDialogsAndTheSettingsResetToTheFirstLayout()
+		{
+			Start();
+			Assert.False(Enabled("印刷"));
+			Click("新規作成");
+			Click("S01000_SINKOKU");
+			Click("印刷プレビュー", Closes("PrintPreviewDialog"));
+			Click("白紙印刷", Closes("PrintHakushiDialog"));
+			Click("OCR印刷", Closes("PrintOCRDialog"));
+			Click("印字設定", Closes("FormPrintSettingKobetu"));
+
+			form.Toolbars.Toolbars["標準ツールバー"].Visible = false;
+			Click("設定",
+				() => Driver.Active<FormOptionSetting>(f => Driver.ClickButton(f, "設定の初期化(&R)")),
+				() => Answer("設定リセットの確認", "はい(&Y)"),
+				() => Driver.Active<FormOptionSetting>(f => Driver.ClickButton(f, "キャンセル")));
+			Assert.True(form.Toolbars.Toolbars["標準ツールバー"].Visible);
+			Assert.Equal(new System.Drawing.Size(780, 580), form.Size);
+		}
+
+		[Fact]
+		public void TheHelpCommandsShowVersionSystemInformationManualAndUpdate()
+		{
+			// a stand-in viewer on PATH records what the manual is opened with
+			string path = Environment.GetEnvironmentVariable("PATH"), cwd = Directory.GetCurrentDirectory(), output = Path.Combine(dir, "args");
+			File.WriteAllText(Path.Combine(dir, "xdg-open"), "#!/bin/sh\necho \"$@\" > '" + output + "'\n");
+			System.Diagnostics.Process.Start("chmod", "+x \"" + Path.Combine(dir, "xdg-open") + "\"").WaitForExit();
+			Environment.SetEnvironmentVariable("PATH", dir + ":" + path);
+			// started in the program's folder, as the start command does
+			Directory.SetCurrentDirectory(Path.GetDirectoryName(typeof(FormMain).Assembly.Location));
+			try
+			{
+				Start();
+				Click("バージョン情報", Closes("FormVersionInfo"));
+				string info = null;
+				Click("SystemInfo", () => Driver.Active<FormMessage>(m => { info = Driver.AllText(m); Driver.ClickButton(m, "OK"); }));
+				Assert.Contains("Shohi20.exe,1.1", info);
+				Assert.Contains("Processor Name,", info);
+				Click("目次");
+				for (int i = 0; i < 100 && !File.Exists(output); i++) System.Threading.Thread.Sleep(50);
+				Assert.Contains("Shohi20.PDF", File.ReadAllText(output));
+				// the update check asks first; Cancel goes back without connecting
+				Click("Update", () => Driver.Active<FormMessage>(m => Driver.ClickButton(m, "キャンセル")));
+				Assert.False(form.IsDisposed);
+			}
+			finally
+			{
+				Environment.SetEnvironmentVariable("PATH", path);
+				Directory.SetCurrentDirectory(cwd);
+			}
+		}
+
+		[Fact]
+		public void TheDebugCommandsAreThereInDebugMode()
+		{
+			config.Setting.IsDebugMode = true;
+			Start();
+			Assert.True(form.Toolbars.Tools["デバッグ"].SharedProps.Visible);
+			Click("新規作成");
+			Click("ログ", Closes("FormDebugLog"));
+			Click("MessageTest", Closes("MessageTester"));
+			Click("データウォッチャー", Closes("FormDebugDataWatcher"));
+			Click("RowDataMonitor", Closes("RowDebugForm"));
+			Click("ＤＢデータ作成", Closes("DebugDataCreateForm"));
 		}
 	}
 }
