@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Diagnostics;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -261,6 +262,75 @@ namespace Shohi20.Tests
 			});
 		}
 
+		[Fact]
+		public void EveryFormDrawsItsTitleAndFieldsAndTheListRowsPageByPage()
+		{
+			WithTempSettings(() =>
+			{
+				DataManager D = TestData.NewDataManager();
+				D.MessageMan = new MessageManager();
+				D["M12000_T_1_1_5"].C = 10512345;
+				D["H06000_T_3_1_2"].C = 2345678;
+				DataTable rows = D.T.Tables["H060001"];
+				for (int i = 1; i <= 8; i++)
+				{
+					DataRow row = rows.NewRow();
+					row["C21"] = i * 1000000 + 1;
+					rows.Rows.Add(row);
+				}
+
+				// The drawn strings of each form, page by page.
+				Dictionary<string, List<List<string>>> drawn = new Dictionary<string, List<List<string>>>();
+				string formInfo = new DrawClass().LoadLibrary("FORMINFO", "ShohiPrn20.Dll", "XML");
+				MethodInfo load = typeof(PrintOCRDialog).Assembly.GetType("Hand.Fendevio.Shohi20.PrintShohi").GetMethod("Load", new[] { typeof(string), typeof(DataManager) });
+				List<string> messages = Messages(() =>
+				{
+					using (Bitmap bitmap = new Bitmap(210, 297))
+					using (Graphics canvas = Graphics.FromImage(bitmap))
+					{
+						foreach (Match id in Regex.Matches(formInfo, "<ID>(\\w+)</ID>"))
+						{
+							PrintClass pc;
+							try
+							{
+								pc = (PrintClass)load.Invoke(null, new object[] { id.Groups[1].Value, D });
+							}
+							catch (TargetInvocationException e) when (e.InnerException is FormatException)
+							{
+								continue;
+							}
+							DrawClass draw = (DrawClass)pc.DrawClasses[0];
+							draw.Config = new PrinterConfig(PrintMode.PrintAndPreview);
+							List<List<string>> pages = drawn[id.Groups[1].Value] = new List<List<string>>();
+							draw.onProcessData += (ref OutRecClass record_) =>
+							{
+								if (record_.Code != DrawCode.コメント && record_.IsPrint && record_.Text[0] != "") pages[pages.Count - 1].Add(string.Join("\n", record_.Text));
+							};
+							do
+							{
+								pages.Add(new List<string>());
+								draw.Draw(canvas, (int)Targets.提出用);
+							}
+							while (draw.OnMorePage());
+							// The title comes first, as the catalogue names the form.
+							Assert.Equal(draw.DocumentName, pages[0][0].Replace(" ", ""));
+						}
+					}
+				});
+
+				Assert.Empty(messages);
+				// Every form but the two lists printed from a DataSet (DATLST, LOGLST).
+				Assert.Equal(Regex.Matches(formInfo, "<ID>").Count - 2, drawn.Count);
+				Assert.Contains("10,512,345", drawn["M12000"][0]);
+				// Seven list rows a page: the eighth row is on page 2, under the same header.
+				Assert.Equal(2, drawn["H06000"].Count);
+				Assert.Contains("7,000,001", drawn["H06000"][0]);
+				Assert.DoesNotContain("8,000,001", drawn["H06000"][0]);
+				Assert.Contains("8,000,001", drawn["H06000"][1]);
+				Assert.Contains("2,345,678", drawn["H06000"][1]);
+			});
+		}
+
 		#region helpers
 		private static object Shohi(params object[] args_)
 		{
@@ -325,13 +395,39 @@ namespace Shohi20.Tests
 		/// </summary>
 		private static List<string> Drive(Action show_, Func<Form, bool> answer_)
 		{
-			List<string> messages = new List<string>();
 			bool answered = false;
-			DateTime limit = DateTime.Now.AddMinutes(2);
-			using (System.Windows.Forms.Timer messageTimer = new System.Windows.Forms.Timer())
+			List<string> messages;
 			using (System.Windows.Forms.Timer answerTimer = new System.Windows.Forms.Timer())
 			{
-				messageTimer.Interval = answerTimer.Interval = 200;
+				answerTimer.Interval = 200;
+				answerTimer.Tick += delegate
+				{
+					foreach (Form open in Application.OpenForms.Cast<Form>().Where(f => f.Visible && !(f is FormMessage)).ToList())
+					{
+						if (!answered && answer_(open))
+						{
+							answered = true;
+						}
+					}
+				};
+				answerTimer.Start();
+				messages = Messages(show_);
+			}
+			Assert.True(answered, "the dialog did not come up");
+			return messages;
+		}
+
+		/// <summary>
+		/// Runs run_ while message dialogs are closed by a timer (one that is busy in a tick does not tick again);
+		/// returns their titles.
+		/// </summary>
+		private static List<string> Messages(Action run_)
+		{
+			List<string> messages = new List<string>();
+			DateTime limit = DateTime.Now.AddMinutes(2);
+			using (System.Windows.Forms.Timer messageTimer = new System.Windows.Forms.Timer())
+			{
+				messageTimer.Interval = 200;
 				messageTimer.Tick += delegate
 				{
 					foreach (FormMessage message in Application.OpenForms.OfType<FormMessage>().Where(f => f.Visible).ToList())
@@ -344,21 +440,9 @@ namespace Shohi20.Tests
 						foreach (Form open in Application.OpenForms.Cast<Form>().ToList()) open.Close();
 					}
 				};
-				answerTimer.Tick += delegate
-				{
-					foreach (Form open in Application.OpenForms.Cast<Form>().Where(f => f.Visible && !(f is FormMessage)).ToList())
-					{
-						if (!answered && answer_(open))
-						{
-							answered = true;
-						}
-					}
-				};
 				messageTimer.Start();
-				answerTimer.Start();
-				show_();
+				run_();
 			}
-			Assert.True(answered, "the dialog did not come up");
 			return messages;
 		}
 
