@@ -1,7 +1,8 @@
 /*
  * Stand-in for the Windows API on Linux: the kernel32 resource functions the program imports
- * (DrawClass reads its print layouts out of a PE resource DLL). Mono maps "kernel32.dll" to this
- * library through <dllmap> in the program's config. A module is the whole PE file read into
+ * (DrawClass reads its print layouts out of a PE resource DLL), and the shell32 and user32 functions
+ * below them. Mono maps "kernel32.dll", "shell32.dll" and "user32.dll" to this library through
+ * <dllmap> in the program's config; strings arrive as UTF-8. A module is the whole PE file read into
  * memory; only its resource section is used (nothing in it is run). Resource names and types
  * are compared like Windows does: strings without regard to case, "#n" or MAKEINTRESOURCE(n)
  * as numbers. LoadResource returns a NUL-terminated copy, freed with the module.
@@ -11,7 +12,11 @@
 #include <stdio.h>
 #include <stdlib.h>
 #include <string.h>
+#include <strings.h>
 #include <ctype.h>
+#include <errno.h>
+#include <unistd.h>
+#include <sys/wait.h>
 
 typedef struct copy { struct copy *next; char data[]; } copy_t;
 typedef struct { unsigned char *file; long size; uint32_t rsrc; uint32_t rva; long base; copy_t *copies; } module_t;
@@ -145,4 +150,80 @@ void *LoadResource(void *module, void *res)
 void *LockResource(void *data)
 {
 	return data;
+}
+
+/* shell32: the only folder asked for is CSIDL_COMMON_DOCUMENTS (0x2e), which is the home folder here */
+int SHGetSpecialFolderPath(void *owner, char *path, int folder, int create)
+{
+	const char *home = getenv("HOME");
+	if (folder != 0x2e || home == NULL || strlen(home) >= 260) return 0;
+	strcpy(path, home);
+	return 1;
+}
+
+/*
+ * shell32: starts a program and does not wait for it. The file is looked for in the directory
+ * (the current folder when none); the parameters are split as Windows does (blanks separate,
+ * double quotes group and are dropped). A .exe runs through mono. Returns 42 when started,
+ * 2 (file not found) or 0 (out of resources) otherwise.
+ */
+intptr_t ShellExecute(void *hwnd, const char *verb, const char *file, const char *parameters, const char *directory, int show)
+{
+	if (file == NULL || *file == 0) return 2;
+	const char *dir = *file == '/' ? NULL : directory != NULL && *directory != 0 ? directory : ".";
+	char *path = malloc((dir != NULL ? strlen(dir) + 1 : 0) + strlen(file) + 1);
+	sprintf(path, "%s%s%s", dir != NULL ? dir : "", dir != NULL ? "/" : "", file);
+	if (access(path, F_OK) != 0)
+	{
+		free(path);
+		return 2;
+	}
+	size_t len = parameters != NULL ? strlen(parameters) : 0, n = strlen(path);
+	int exe = n > 4 && strcasecmp(path + n - 4, ".exe") == 0;
+	char **argv = calloc(len + 3, sizeof(char *)), *words = malloc(len + 1), *w = words;
+	int argc = 0;
+	if (exe) argv[argc++] = "mono";
+	argv[argc++] = path;
+	for (const char *p = parameters; p != NULL && *p != 0;)
+	{
+		while (*p == ' ' || *p == '\t') p++;
+		if (*p == 0) break;
+		argv[argc++] = w;
+		for (int quoted = 0; *p != 0 && (quoted || (*p != ' ' && *p != '\t')); p++)
+		{
+			if (*p == '"') quoted = !quoted;
+			else *w++ = *p;
+		}
+		*w++ = 0;
+	}
+	/* the child starts a grandchild and ends, so the program is not the parent of what it started */
+	pid_t child = fork();
+	if (child == 0)
+	{
+		setsid();
+		if (fork() == 0) execvp(argv[0], argv);
+		_exit(0);
+	}
+	if (child > 0) while (waitpid(child, NULL, 0) < 0 && errno == EINTR);
+	free(argv);
+	free(words);
+	free(path);
+	return child > 0 ? 42 : 0;
+}
+
+/*
+ * user32: under Mono a window handle belongs to its Windows Forms, which this library cannot reach;
+ * the program registers at start a handler that delivers the message to the control.
+ */
+typedef intptr_t (*message_handler_t)(void *hwnd, int msg, intptr_t wparam, intptr_t lparam);
+static message_handler_t message_handler;
+
+void SetMessageHandler(message_handler_t handler)
+{
+	message_handler = handler;
+}
+
+intptr_t SendMessage(void *hwnd, int msg, intptr_t wparam, intptr_t lparam)
+{
+	return message_handler != NULL ? message_handler(hwnd, msg, wparam, lparam) : 0;
 }

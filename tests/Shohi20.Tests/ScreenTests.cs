@@ -6,6 +6,7 @@ using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Runtime.InteropServices;
 using System.Threading;
 using System.Windows.Forms;
 using Hand.Fendevio.Lambda;
@@ -287,6 +288,103 @@ namespace Shohi20.Tests
 			finally
 			{
 				ListManager.SetList(field, new string[0, 2]);
+			}
+		}
+
+		// as FormMainBase declares it (CellCut/CellCopy/CellPaste send WM_CUT/WM_COPY/WM_PASTE to the editor's handle)
+		[DllImport("USER32.dll")]
+		private static extern IntPtr SendMessage(IntPtr hWnd, int msg, IntPtr wp, IntPtr lp);
+
+		private static void Send(Control editor, int msg)
+		{
+			SendMessage(editor.Handle, msg, IntPtr.Zero, IntPtr.Zero);
+		}
+
+		[Fact]
+		public void CutCopyAndPasteMessagesReachTheCellEditor()
+		{
+			using (Table_H06000 form = Show(new Table_H06000(NewReturn())))
+			{
+				form.MoveFieldNo("H06000_D_1_C1", 0);
+				TextBox text = Assert.IsType<laTextBox>(form.Row.Editor);
+				text.Text = "ABC";
+				text.Select(0, 2);
+				Send(text, 769);
+				Assert.Equal("AB", Clipboard.GetText());
+				text.Select(3, 0);
+				Send(text, 770);
+				Assert.Equal("ABCAB", text.Text);
+				text.Select(0, 1);
+				Send(text, 768);
+				Assert.Equal("BCAB", text.Text);
+				Assert.Equal("A", Clipboard.GetText());
+
+				// a calculated cell's editor is read-only: neither cut nor paste changes it
+				form.MoveFieldNo("H06000_T_3_1_1", 0);
+				Assert.True(text.ReadOnly);
+				string value = text.Text;
+				text.SelectAll();
+				Send(text, 768);
+				Send(text, 770);
+				Assert.Equal(value, text.Text);
+
+				// the list cell's combo box
+				form.MoveFieldNo("H06000_D_1_C26", 0);
+				ComboBox combo = Assert.IsType<laComboBox>(form.Row.Editor);
+				combo.Text = "XYZ";
+				combo.Select(1, 1);
+				Send(combo, 768);
+				Assert.Equal("XZ", combo.Text);
+				combo.Select(2, 0);
+				Send(combo, 770);
+				Assert.Equal("XZY", combo.Text);
+			}
+		}
+
+		[Fact]
+		public void RowDebugFormListsTheScreensCellsWithValuesAndSelectsTheActiveOne()
+		{
+			using (Table_H06000 form = Show(new Table_H06000(NewReturn())))
+			{
+				Type(form, "H06000_D_1_C1", 0, "A");
+				form.MoveFieldNo("H06000_D_1_C1", 1);
+				using (RowDebugForm dialog = new RowDebugForm(form))
+				{
+					DialogDriver.Run(() => dialog.ShowDialog(), shown =>
+					{
+						DataGridView grid = DialogDriver.Find<DataGridView>(shown, "dataGridView1");
+						// 23 header cells, then 36 columns on the row and on the blank line below it
+						Assert.Equal(23 + 36 * 2, grid.Rows.Count);
+						DataGridViewRow c1 = grid.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells[0].Value == "H06000_D_1_C1");
+						Assert.Equal(new object[] { "H06000_D_1_C1", 0, "S", "A", 0 }, c1.Cells.Cast<DataGridViewCell>().Select(c => c.Value));
+						Assert.Equal(new object[] { "H06000_D_1_C1", 1 }, new[] { grid.CurrentRow.Cells[0].Value, grid.CurrentRow.Cells[1].Value });
+						shown.Close();
+						return true;
+					});
+				}
+			}
+		}
+
+		[Fact]
+		public void DebugDataCreateFormAddsSampleRowsToTheListTable()
+		{
+			DataManager D = NewReturn();
+			using (DebugDataCreateForm dialog = new DebugDataCreateForm(D))
+			{
+				DialogDriver.Run(() => Assert.Equal(DialogResult.OK, dialog.ShowDialog()), shown =>
+				{
+					Assert.Equal(new object[] { "H060001" }, DialogDriver.Find<ComboBox>(shown, "comboBoxTable").Items.Cast<object>());
+					DialogDriver.Find<NumericUpDown>(shown, "numericUpDownCount").Value = 3;
+					return DialogDriver.Click(shown, "作成");
+				});
+			}
+			DataTable table = D.T.Tables["H060001"];
+			Assert.Equal(new[] { "C1-1", "C1-2", "C1-3" }, Column(table, "C1"));
+			Assert.Equal(3000m, table.Rows[2]["C15"]);
+			using (Table_H06000 form = Show(new Table_H06000(D)))
+			{
+				Assert.Equal(3, ((Rows)form.Row).DataRows.Length);
+				Assert.Equal("C1-1", Shown(form, "H06000_D_1_C1", 0));
 			}
 		}
 
