@@ -153,6 +153,13 @@ namespace Infragistics.Win.UltraWinTabControl
                 if (c != Strip && c.Visible) c.Bounds = r;
         }
 
+        // Like the control it stands for, announces the selected tab once the control is created on screen.
+        protected override void OnHandleCreated(EventArgs e)
+        {
+            base.OnHandleCreated(e);
+            if (selected != null && SelectedTabChanged != null) SelectedTabChanged(this, new SelectedTabChangedEventArgs());
+        }
+
         public void BeginInit()
         {
             initializing = true;

@@ -1,7 +1,9 @@
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Data;
 using System.Diagnostics;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -261,7 +263,252 @@ namespace Shohi20.Tests
 			});
 		}
 
+		[Fact]
+		public void BlankFormPrintingTicksTheFormsTheReturnUsesAndPrintsEachCopyKind()
+		{
+			WithTempSettings(() =>
+			{
+				DataManager D = TestData.NewDataManager();
+				D.MessageMan = new MessageManager();
+				D["S01000_T_1_1_1"].C = 10011000;
+				D["H01000_T_1_1_1"].C = 500;
+				D["H02200_T_1_1_1"].C = 300;
+
+				List<string> listed = null, ticked = null;
+				int tickedAfter = -1;
+				string text = null;
+				List<string> messages = Drive(() => ShowHakushi(new PrintHakushiDialog(), D), form =>
+				{
+					PrintHakushiDialog dialog = form as PrintHakushiDialog;
+					if (dialog == null) return false;
+					HandDataGridView grid = Field<HandDataGridView>(dialog, "handDataGridView2");
+					listed = grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[7].Value + " " + r.Cells[2].Value).ToList();
+					// Nothing ticked yet: the dialog says so (M92) and prints nothing.
+					Field<Button>(dialog, "buttonPrintOut").PerformClick();
+					Field<Button>(dialog, "buttonAllSelect").PerformClick();
+					ticked = grid.Rows.Cast<DataGridViewRow>().Where(r => true.Equals(r.Cells[3].Value))
+						.Select(r => r.Cells[7].Value + (true.Equals(r.Cells[5].Value) ? " 提出用・控用" : " 提出用")).ToList();
+					DateTime since = DateTime.Now;
+					Field<Button>(dialog, "buttonPrintOut").PerformClick();
+					text = PrintedText(since);
+					tickedAfter = grid.Rows.Cast<DataGridViewRow>().Count(r => true.Equals(r.Cells[3].Value));
+					dialog.Close();
+					return true;
+				});
+
+				// The 申告書 tab lists the forms IsID lets through for this return, the return's own form twice (colour, black and white).
+				Assert.Equal(new[]
+				{
+					"S01000 消費税及び地方消費税の申告書（一般用）  【カラー】", "S01000 消費税及び地方消費税の申告書（一般用）  【白黒】",
+					"H01000 付表１  消費税額計算表", "H02200 付表２－（２）  課税売上割合・控除対象仕入税額等の計算表",
+					"H06000 明細書（H06000）", "M01000 計算表（M01000）", "M02000 計算表（M02000）", "M04000 計算表（M04000）",
+				}, listed);
+				// 全選択 ticks the forms with input only, in each copy kind.
+				Assert.Equal(new[] { "S01000 提出用・控用", "S01000 提出用・控用", "H01000 提出用・控用", "H02200 提出用・控用" }, ticked);
+				Assert.Equal(new[] { "M92" }, messages);
+				Assert.Equal(0, tickedAfter);
+				// One sheet per copy kind: the colour row's 提出用, the black and white row's 提出用 (printed as 控用; its 控用
+				// box is disabled), then 提出用 and 控用 of the two other forms.
+				string[] pages = text.TrimEnd('\f').Split('\f');
+				Assert.Equal(6, pages.Length);
+				for (int i = 0; i < 2; i++)
+				{
+					Assert.Contains("消費税及び地方消費税の申告書（一般用）", pages[i]);
+					Assert.Matches(@"①課税標準額\s+10,011,000", pages[i]);
+				}
+				for (int i = 2; i < 4; i++) Assert.Contains("付表１ 消費税額計算表", pages[i]);
+				for (int i = 4; i < 6; i++) Assert.Contains("付表２－（２） 課税売上割合・控除対象仕入税額等の計算表", pages[i]);
+			});
+		}
+
+		[Fact]
+		public void TheColourFormPrintsInColourOnlyOnItsColourRow()
+		{
+			WithTempSettings(() =>
+			{
+				DataManager D = TestData.NewDataManager();
+				D.MessageMan = new MessageManager();
+				bool[] red = null;
+				List<string> messages = Drive(() => ShowHakushi(new RedMarkedHakushiDialog(), D), form =>
+				{
+					PrintHakushiDialog dialog = form as PrintHakushiDialog;
+					if (dialog == null) return false;
+					HandDataGridView grid = Field<HandDataGridView>(dialog, "handDataGridView2");
+					// The user ticks 提出用 on the colour row and on the black and white row.
+					Click(grid, 3, 0);
+					Click(grid, 3, 1);
+					Assert.True(true.Equals(grid.Rows[0].Cells[3].Value) && true.Equals(grid.Rows[1].Cells[3].Value));
+					DateTime since = DateTime.Now;
+					Field<Button>(dialog, "buttonPrintOut").PerformClick();
+					red = PrintedPagesInRed(since);
+					dialog.Close();
+					return true;
+				});
+
+				Assert.Empty(messages);
+				Assert.Equal(new[] { true, false }, red);
+			});
+		}
+
+		[Fact]
+		public void SwitchingAFieldOffInThePrintSettingsLeavesItOutOfThePreview()
+		{
+			WithTempSettings(() =>
+			{
+				DataManager D = TestData.NewDataManager();
+				D.MessageMan = new MessageManager();
+				D["X_NOZEISHANM"].S = "山田太郎";
+				D["X_KEIRISEKININSHA"].S = "鈴木一郎";
+
+				List<string> texts = new List<string>(), stored = new List<string>();
+				List<bool[]> shown = new List<bool[]>();
+				foreach (bool print in new[] { false, true })
+				{
+					List<string> messages = Drive(() =>
+					{
+						using (FormPrintSettingKobetu setting = new FormPrintSettingKobetu("S01000", D))
+						{
+							setting.ShowDialog();
+						}
+					}, form =>
+					{
+						FormPrintSettingKobetu setting = form as FormPrintSettingKobetu;
+						if (setting == null) return false;
+						shown.Add(new[] { "checkBoxDaihyo", "checkBoxKeiri", "checkBoxZeirishi" }.Select(name => Field<CheckBox>(setting, name).Checked).ToArray());
+						Field<CheckBox>(setting, "checkBoxKeiri").Checked = print;
+						Field<Button>(setting, "buttonOK").PerformClick();
+						return true;
+					});
+					Assert.Empty(messages);
+					stored.Add(D["S01000_T_7_1_1"].S + D["S01000_T_7_1_2"].S + D["S01000_T_7_1_3"].S);
+					DateTime since = DateTime.Now;
+					Drive(() => Preview(Shohi(D), "S01000"), form =>
+					{
+						PrintPreviewDialog preview = form as PrintPreviewDialog;
+						if (preview == null || preview.LabelMaxPage.Text == "999") return false;
+						preview.ButtonPrintOut.PerformClick();
+						preview.Close();
+						return true;
+					});
+					texts.Add(PrintedText(since));
+				}
+
+				// The switches start on; the second opening shows 経理責任者 off as the first left it.
+				Assert.Equal(new[] { true, true, true }, shown[0]);
+				Assert.Equal(new[] { true, false, true }, shown[1]);
+				Assert.Equal(new[] { "010", "000" }, stored);
+				Assert.DoesNotContain("鈴木一郎", texts[0]);
+				Assert.Contains("山田太郎", texts[0]);
+				Assert.Matches(@"経理担当者\s+鈴木一郎", texts[1]);
+			});
+		}
+
+		[Fact]
+		public void DrawPropertyPanelTurnsARecordIntoItsPropertyObjectAndBack()
+		{
+			using (HandDrawProperty panel = new HandDrawProperty())
+			{
+				PropertyGrid grid = (PropertyGrid)typeof(HandDrawProperty).GetField("DrawProperty", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(panel);
+				string amount = "金額,130,67,60,,非データベース,S01000_T_1_1_1";
+				var records = new[]
+				{
+					new { Csv = "文字列,,10,210,8,,,消費税及び地方消費税の申告書（一般用）,5,Center,,,,7", Type = "String" },
+					new { Csv = amount, Type = "String" },
+					new { Csv = "文字列,126,30,,,基本情報,X_KAZEIKIKANFROMera,,,,,条,元号", Type = "String" },
+					new { Csv = "矩形,10,20,,,,,,,,,,,3,,,,,,,30,10,2,1,,,塗,,,#80FF0000,0.5,Dash,,,,,,,1,2,3,4", Type = "Rect" },
+					new { Csv = "三角形,,,,,,,,,,,,,,,,,,,,,,,,,,,,,Red,,,10,10,20,10,15,5", Type = "Triangle" },
+					new { Csv = "LOOP開始,,,,,基本情報,H060001_1,,,,,,,,,,,,,,,6,20,,1", Type = "LoopStart" },
+					new { Csv = "*,コメント", Type = "Comment" },
+				};
+				foreach (var record in records)
+				{
+					panel.SetProperty(record.Csv);
+					Assert.Equal(record.Type, grid.SelectedObject.GetType().Name);
+					Assert.Equal(record.Csv, panel.GetProperty(record.Csv, PointF.Empty));
+				}
+
+				// A value changed in the grid goes into the record; the move is added to the position.
+				panel.SetProperty(amount);
+				TypeDescriptor.GetProperties(grid.SelectedObject)["切捨単位"].SetValue(grid.SelectedObject, 1000);
+				TypeDescriptor.GetProperties(grid.SelectedObject)["控用"].SetValue(grid.SelectedObject, false);
+				Assert.Equal("金額,135,67,60,,非データベース,S01000_T_1_1_1,,,,,,,251,,,1000", panel.GetProperty(amount, new PointF(5, 0)));
+			}
+		}
+
 		#region helpers
+		/// <summary>Shows the blank-form dialog as PrintShohi.Hakushi does.</summary>
+		private static void ShowHakushi(PrintHakushiDialog dialog_, DataManager dataManager_)
+		{
+			using (dialog_)
+			{
+				dialog_.DataManager = dataManager_;
+				dialog_.ShowDialog();
+			}
+		}
+
+		/// <summary>
+		/// The layouts have no colour yet: before printing, this dialog's hook puts a red box on every form it prints.
+		/// </summary>
+		private class RedMarkedHakushiDialog : PrintHakushiDialog
+		{
+			public RedMarkedHakushiDialog()
+			{
+				onBeforePrint = MarkInRed;
+			}
+
+			private static void MarkInRed(ref HandDocument document_)
+			{
+				foreach (DrawClass drawClass in document_.DrawClassList)
+				{
+					drawClass.DrawItems.Insert(0, "矩形,20,250,,,,,,,,,,,,,,,,,,40,20,,,,,塗,,,Red");
+				}
+			}
+		}
+
+		/// <summary>A mouse click in the middle of a grid cell.</summary>
+		private static void Click(DataGridView grid_, int column_, int row_)
+		{
+			Rectangle cell = grid_.GetCellDisplayRectangle(column_, row_, false);
+			MouseEventArgs e = new MouseEventArgs(MouseButtons.Left, 1, cell.X + cell.Width / 2, cell.Y + cell.Height / 2, 0);
+			foreach (string name in new[] { "OnMouseDown", "OnMouseUp", "OnMouseClick" })
+			{
+				typeof(DataGridView).GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { typeof(MouseEventArgs) }, null).Invoke(grid_, new object[] { e });
+			}
+		}
+
+		/// <summary>For each page of the first PDF the printer writes after since_, whether it has red on it.</summary>
+		private static bool[] PrintedPagesInRed(DateTime since_)
+		{
+			FileInfo pdf = PrintedPdf(since_);
+			string prefix = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+			using (Process process = Process.Start(new ProcessStartInfo("pdftoppm", "-r 20 \"" + pdf.FullName + "\" \"" + prefix + "\"") { UseShellExecute = false }))
+			{
+				process.WaitForExit();
+			}
+			pdf.Delete();
+			List<bool> red = new List<bool>();
+			foreach (string page in Directory.GetFiles(Path.GetDirectoryName(prefix), Path.GetFileName(prefix) + "-*.ppm").OrderBy(f => f))
+			{
+				// "P6 width height 255", one white-space character, then the RGB bytes
+				byte[] ppm = File.ReadAllBytes(page);
+				File.Delete(page);
+				int start = 0;
+				for (int field = 0; field < 4; field++)
+				{
+					while (char.IsWhiteSpace((char)ppm[start])) start++;
+					while (!char.IsWhiteSpace((char)ppm[start])) start++;
+				}
+				start++;
+				bool found = false;
+				for (int i = start; i + 2 < ppm.Length && !found; i += 3)
+				{
+					found = ppm[i] > 200 && ppm[i + 1] < 80 && ppm[i + 2] < 80;
+				}
+				red.Add(found);
+			}
+			return red.ToArray();
+		}
+
 		private static object Shohi(params object[] args_)
 		{
 			return Activator.CreateInstance(typeof(PrintOCRDialog).Assembly.GetType("Hand.Fendevio.Shohi20.PrintShohi"), args_);
@@ -365,6 +612,20 @@ namespace Shohi20.Tests
 		/// <summary>The text (or, with bbox_, the words with their boxes) of the first PDF the printer writes after since_.</summary>
 		private static string PrintedText(DateTime since_, bool bbox_ = false)
 		{
+			FileInfo pdf = PrintedPdf(since_);
+			using (Process process = Process.Start(new ProcessStartInfo("pdftotext", (bbox_ ? "-bbox" : "-layout") + " \"" + pdf.FullName + "\" -")
+				{ UseShellExecute = false, RedirectStandardOutput = true }))
+			{
+				string text = process.StandardOutput.ReadToEnd();
+				process.WaitForExit();
+				pdf.Delete();
+				return text;
+			}
+		}
+
+		/// <summary>The first PDF the printer writes after since_, once written.</summary>
+		private static FileInfo PrintedPdf(DateTime since_)
+		{
 			string dir = Path.Combine(Environment.GetEnvironmentVariable("HOME"), "PDF");
 			for (int i = 0; i < 150; i++)
 			{
@@ -374,14 +635,7 @@ namespace Shohi20.Tests
 				if (pdf != null)
 				{
 					Thread.Sleep(500);
-					using (Process process = Process.Start(new ProcessStartInfo("pdftotext", (bbox_ ? "-bbox" : "-layout") + " \"" + pdf.FullName + "\" -")
-						{ UseShellExecute = false, RedirectStandardOutput = true }))
-					{
-						string text = process.StandardOutput.ReadToEnd();
-						process.WaitForExit();
-						pdf.Delete();
-						return text;
-					}
+					return pdf;
 				}
 				Thread.Sleep(200);
 			}

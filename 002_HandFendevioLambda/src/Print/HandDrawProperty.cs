@@ -9,20 +9,8 @@ namespace Hand.Fendevio.Lambda.Print
 	using System.ComponentModel;
 	using System.ComponentModel.Design;
 
-	using Hand.Drawing;
-	using Hand.Database.A326;
-	using Hand.Denshi.Client;
-	using Hand.Denshi.Schema.A326;
-    using Hand.Batch.Schema;
-
-	using Hand.Windows.Forms;
-	using Hand.Windows.Forms.Editors;
-	using Hand.Utility;
-
-	using Settings = Hand.Fendevio.Lambda.Properties.Settings;
     using System.Data.OleDb;
 
-    using Rect = Hand.Drawing.Rect;
     using Color = System.Drawing.Color;
     using Brushes = System.Drawing.Brushes;
     using Convert = System.Convert;

@@ -1,7 +1,3 @@
-using Hand.Drawing;
-using Hand.Fendevio.FendevioShared;
-using Hand.Windows.Forms;
-
 namespace Hand.Fendevio.Lambda.Print
 {
     partial class HandPrintHakushiDialog

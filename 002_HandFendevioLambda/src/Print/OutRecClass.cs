@@ -64,7 +64,7 @@ namespace Hand.Fendevio.Lambda.Print
 		public DrawCode Code { get; set; } = DrawCode.コメント;
 		public TargetClass Target { get; } = new TargetClass(255);
 		public bool IsPrint { get; set; } = true;
-		public FieldNameClass FieldName { get; private set; } = new FieldNameClass(DataKind.基本情報, "");
+		public FieldNameClass FieldName { get; set; } = new FieldNameClass(DataKind.基本情報, "");
 		public RectangleF Range { get; set; }
 		public string[] Text { get; set; } = new string[] { "" };
 		public Font Font { get; set; } = new Font(DefaultFont, DefaultFontSize, FontStyle.Regular, GraphicsUnit.Millimeter);
