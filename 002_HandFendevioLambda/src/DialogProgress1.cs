@@ -75,6 +75,9 @@ namespace Hand.Fendevio.Lambda
 
 		private void DialogProgress_Shown(object sender, EventArgs e)
 		{
+			// 同じダイアログを処理ごとに表示し直す（繰越の各ファイル）ので、前に閉じた状態を戻す
+			closed = false;
+			cancelClicked = false;
 			if (Worker == null) return;
 			thread = new Thread(delegate(object state)
 			{

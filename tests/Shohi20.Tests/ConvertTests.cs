@@ -1,6 +1,9 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.IO;
+using System.Linq;
+using System.Windows.Forms;
 using Hand.Fendevio.Lambda;
 using Hand.Fendevio.Lambda.Legacy;
 using Hand.Fendevio.Shohi20;
@@ -12,15 +15,21 @@ namespace Shohi20.Tests
 	{
 		private readonly string dir = TestData.NewTempDirectory();
 		private readonly string workDirectory = ConfigManager.GetInstance().Setting.WorkDirectory;
+		// ダイアログの一覧の列の設定はプログラムのフォルダに書かれるので、前の内容に戻す
+		private readonly string columnSetting = Path.Combine(Application.StartupPath, UserControlDataList.COLUMNSETTING_FILENAME);
+		private readonly byte[] savedColumnSetting;
 
 		public ConvertTests()
 		{
 			ConfigManager.GetInstance().Setting.WorkDirectory = dir;
+			savedColumnSetting = File.Exists(columnSetting) ? File.ReadAllBytes(columnSetting) : null;
 		}
 
 		public void Dispose()
 		{
 			ConfigManager.GetInstance().Setting.WorkDirectory = workDirectory;
+			if (savedColumnSetting != null) File.WriteAllBytes(columnSetting, savedColumnSetting);
+			else if (File.Exists(columnSetting)) File.Delete(columnSetting);
 			Directory.Delete(dir, true);
 		}
 
@@ -55,8 +64,9 @@ namespace Shohi20.Tests
 			D.New();
 			D["X_Number"].S = "A001";
 			D["K01000_T_1_1_14"].S = "0";	// 確定申告（申告区分 1）
+			D["X_Ban"].S = D.Ban;
 			fill(D);
-			D.FilePath = Path.Combine(dir, "A001.shz");
+			D.FilePath = Path.Combine(dir, D["X_Number"].S + ".shz");
 			D.Save(false);
 			return D.FilePath;
 		}
@@ -193,5 +203,149 @@ namespace Shohi20.Tests
 			Assert.Contains("SYOZEIWIN.BDT", error.Message);
 			Assert.False(File.Exists(Path.Combine(dir, "N0000001N.shz")));
 		}
+
+		#region ダイアログから（FormMainBase.FormKurikoshiShowProc / FormOldKurikoshiShowProc の手順）
+		/// <summary>
+		/// ShowProc と同じ設定でダイアログを表示して steps で選び、選んだものごとに（使用中・無いものは除いて）
+		/// 保存先を決め、進捗ダイアログの中で変換する。失敗として知らせるファイル名を返す。
+		/// </summary>
+		private static List<string> ShowAndConvert(FormOpenBase form, DataManager.ConvertProc convert, params Func<bool>[] steps)
+		{
+			bool isOld = form is FormOldKurikoshi;
+			DataManager D = ProgramDataManager();
+			D.IsSaveSameDirectory = CurrentDirecotryConfirmType.確認する;
+			List<string> failed = new List<string>();
+			using (DialogPropertyEdit property = new DialogPropertyEdit())
+			{
+				form.DataManager = D;
+				form.MessageMan = property.MessageMan = new MessageManager();
+				form.UltraSettingReset = () => false;
+				form.OptionSet = () => { };
+				if (isOld)
+				{
+					// FormMain のデータ繰越Old
+					D.StorageForLoad = new ShohiStorage();
+					D.LoadDBType = DBType.dbBDE;
+					form.WorkDirectory = Path.Combine(ConfigManager.GetInstance().Setting.WorkDirectory, "old");
+				}
+				else
+				{
+					form.WorkDirectory = ConfigManager.GetInstance().Setting.WorkDirectory;
+					form.PropertyDialog = property;
+				}
+				Driver.Run(() =>
+				{
+					if (form.ShowDialog() != DialogResult.OK) return DialogResult.Cancel;
+					using (DialogProgress2 dialog = new DialogProgress2())
+					{
+						foreach (string file in form.SelectDatas)
+						{
+							if (isOld ? !Directory.Exists(file) : Utility.IsInUseFile(file) || !File.Exists(file))
+							{
+								failed.Add(Path.GetFileName(file));
+								continue;
+							}
+							D.ConvertPreOpen(file);
+							Assert.True(D.ConfirmSavePath(null, true, form.GetFendevioData(file)));
+							dialog.Worker = delegate
+							{
+								try { D.Convert(convert, file, dialog); }
+								catch (Exception e) { dialog.Threadexception = new LambdaException("", e); }
+							};
+							Assert.Equal(DialogResult.OK, dialog.ShowDialog());
+							Assert.Null(dialog.Threadexception);
+							D.TemporaryFileDelete();
+						}
+					}
+					return DialogResult.OK;
+				}, steps);
+			}
+			return failed;
+		}
+
+		/// <summary>保存先の確認（SaveFileDialog）で、提案された作業フォルダのファイル名のまま保存する</summary>
+		private static bool SaveHere()
+		{
+			Form save = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.DialogResult == DialogResult.None && !(f is FormOpenBase) && !(f is DialogProgress1));
+			if (save == null) return false;
+			((Button)save.AcceptButton).PerformClick();
+			return true;
+		}
+
+		private static DataManager Open(string path)
+		{
+			DataManager opened = TestData.NewDataManager();
+			opened.Open(path, false);
+			return opened;
+		}
+
+		[Fact]
+		public void CarryOverDialogListsThisEditionAndCarriesTheChosenReturns()
+		{
+			SaveReturn(D => D["X_KAZEIKIKANFROMyy"].S = "19");
+			SaveReturn(D => D["X_Number"].S = "B002");
+			SaveReturn(D => D["X_Number"].S = "C003");
+			SaveReturn(D => { D["X_Number"].S = "D004"; D["X_Ban"].S = "19"; });	// 前の版のデータ
+			using (FormKurikoshi form = new FormKurikoshi())
+			{
+				Assert.Empty(ShowAndConvert(form, ConvertMain.Kurikoshi,
+					() => DataDialogTests.Rows(form).Count == 3 && DataDialogTests.Select(form, "A001", "C003"),
+					() => Driver.ClickTool(form, "データ繰越開始(&O)"),
+					SaveHere,
+					SaveHere));
+			}
+			Assert.Equal("20", Open(Path.Combine(dir, "A001(2).shz"))["X_KAZEIKIKANFROMyy"].S);
+			Assert.Equal(new[] { "A001(2).shz", "A001.shz", "B002.shz", "C003(2).shz", "C003.shz", "D004.shz" },
+				Directory.GetFiles(dir).Select(Path.GetFileName).OrderBy(name => name, StringComparer.Ordinal));
+		}
+
+		[Fact]
+		public void AmendedReturnDialogMakesAnAmendmentOfTheChosenReturn()
+		{
+			SaveReturn(D => { });
+			using (FormSyusei form = new FormSyusei())
+			{
+				Assert.Empty(ShowAndConvert(form, ConvertMain.Syusei,
+					() => DataDialogTests.Rows(form).Count == 1 && DataDialogTests.Select(form, "A001"),
+					() => Driver.ClickTool(form, "修正申告データ作成(&O)"),
+					SaveHere));
+			}
+			Assert.Equal("3", Open(Path.Combine(dir, "A001(2).shz"))["X_SHINKOKUKBNkubunCD"].S);
+		}
+
+		[Fact]
+		public void ReturnOpenElsewhereIsListedAsFailedAndNotConverted()
+		{
+			string a = SaveReturn(D => { });
+			List<string> failed;
+			using (new FileStream(a, FileMode.Open, FileAccess.ReadWrite, FileShare.Read))
+			using (FormSyusei form = new FormSyusei())
+			{
+				failed = ShowAndConvert(form, ConvertMain.Syusei,
+					() => DataDialogTests.Rows(form).Count == 1 && DataDialogTests.Select(form, "A001"),
+					() => Driver.ClickTool(form, "修正申告データ作成(&O)"));
+			}
+			// FormKurikoshiShowProc は M69「エラー発生により修正申告データ作成は失敗しました」でこの名前を知らせる
+			Assert.Equal(new[] { "A001.shz" }, failed);
+			Assert.Equal(new[] { a }, Directory.GetFiles(dir));
+		}
+
+		[Fact]
+		public void OldCarryOverDialogListsTheOldEditionFolderAndCarriesItOver()
+		{
+			WriteOldFolder("S0000001S");
+			Directory.CreateDirectory(Path.Combine(dir, "old", "N0000001N"));
+			using (FormOldKurikoshi form = new FormOldKurikoshi())
+			{
+				// 版 16 のデータも一覧に出る
+				Assert.Empty(ShowAndConvert(form, ConvertMain.OldKurikoshi,
+					() => DataDialogTests.Rows(form).Count == 1 && DataDialogTests.Select(form, "B002"),
+					() => Driver.ClickTool(form, "データ繰越開始(&O)"),
+					SaveHere));
+			}
+			DataManager carried = Open(Path.Combine(dir, "S0000001S.shz"));
+			Assert.Equal(new[] { "B002", "17" }, new[] { carried["X_Number"].S, carried["X_KAZEIKIKANFROMyy"].S });
+		}
+		#endregion
 	}
 }

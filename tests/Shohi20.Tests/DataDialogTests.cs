@@ -258,14 +258,14 @@ namespace Shohi20.Tests
 		}
 
 		#region 一覧の操作
-		private static List<System.Data.DataRowView> Rows(FormOpenBase form)
+		internal static List<System.Data.DataRowView> Rows(FormOpenBase form)
 		{
 			return ((DataGridView)Driver.Find<Infragistics.Win.UltraWinGrid.UltraGrid>(form)).Rows.Cast<DataGridViewRow>()
 				.Select(r => (System.Data.DataRowView)r.DataBoundItem).ToList();
 		}
 
 		/// <summary>管理番号の行だけを選ぶ</summary>
-		private static bool Select(FormOpenBase form, params string[] numbers)
+		internal static bool Select(FormOpenBase form, params string[] numbers)
 		{
 			DataGridView grid = Driver.Find<Infragistics.Win.UltraWinGrid.UltraGrid>(form);
 			grid.ClearSelection();

@@ -2,19 +2,21 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
+using Hand.Fendevio.Lambda;
 using Xunit;
 
 namespace Shohi20.Tests
 {
 	/// <summary>
 	/// モーダルのダイアログを手順どおりに操作する。手順はタイマーから順に呼ばれ、true を返すと次へ進む
-	/// （手順の中でダイアログを開いて待たないこと: その間タイマーが止まる）。15 秒進まなければフォームを閉じて失敗にする。
+	/// （手順の中でダイアログを開いて待たないこと: その間タイマーが止まる）。15 秒進まなければ（進捗ダイアログが出ている間は
+	/// 2 分まで待つ）フォームを閉じて失敗にする。
 	/// </summary>
 	internal static class Driver
 	{
 		public static DialogResult Run(Func<DialogResult> show, params Func<bool>[] steps)
 		{
-			int next = 0, idle = 0;
+			int next = 0, idle = 0, workingTicks = 0;
 			Exception error = null;
 			Timer timer = new Timer();
 			timer.Interval = 100;
@@ -37,7 +39,9 @@ namespace Shohi20.Tests
 				{
 					next++;
 				}
-				idle = done ? 0 : idle + 1;
+				// 進捗ダイアログ（DialogProgress1）が出ている間は処理中なので待つ（2 分まで）
+				bool working = Application.OpenForms.OfType<DialogProgress1>().Any(f => f.Visible) && ++workingTicks < 1200;
+				idle = done || working ? 0 : idle + 1;
 				if (error == null && idle > 150)
 				{
 					error = new TimeoutException("手順 " + next + " が進みません");
