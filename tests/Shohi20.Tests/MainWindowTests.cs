@@ -103,6 +103,16 @@ namespace Shohi20.Tests
 			Driver.Run(() => { Click(key); return DialogResult.None; }, steps);
 		}
 
+		/// <summary>What a click on an item of the context menu raises (PerformClick does not raise ItemClicked under Mono)</summary>
+		private static void ContextClick(ContextMenuStrip menu, string text)
+		{
+			ToolStripItem item = menu.Items.Cast<ToolStripItem>().Single(i => i.Text == text);
+			Assert.True(item.Enabled, text + " is disabled");
+			typeof(ToolStrip).GetMethod("OnItemClicked", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+				.Invoke(menu, new object[] { new ToolStripItemClickedEventArgs(item) });
+			Pump();
+		}
+
 		private static IEnumerable<ToolStripItem> Items(Control root)
 		{
 			return Driver.FindAll<ToolStrip>(root).SelectMany(s => Items(s.Items));
@@ -247,6 +257,16 @@ namespace Shohi20.Tests
 			Assert.Equal(23, Shown("届出書").Length);
 			Assert.Equal(Shown("申告書"), form.TreeTyohyo.Nodes["申告書"].Nodes.Where(n => n.Visible).Select(n => n.Key));
 			Assert.True(form.TreeTyohyo.Nodes.All(n => n.Enabled));
+
+			// a click on a form in the report tree opens it
+			TreeView tree = form.TreeTyohyo;
+			TreeNode node = tree.Nodes.Find("S01000_SINKOKU", true).Single();
+			tree.SelectedNode = node;
+			typeof(TreeView).GetMethod("OnNodeMouseClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+				.Invoke(tree, new object[] { new TreeNodeMouseClickEventArgs(node, MouseButtons.Left, 1, node.Bounds.X + 5, node.Bounds.Y + 5) });
+			Pump();
+			Assert.Equal("S01000_SINKOKU", Screen.Name);
+			Assert.Equal("消費税及び地方消費税の申告書（一般用）", Screen.Text);
 		}
 
 		[Fact]
@@ -456,6 +476,55 @@ namespace Shohi20.Tests
 			Click("データウォッチャー", Closes("FormDebugDataWatcher"));
 			Click("RowDataMonitor", Closes("RowDebugForm"));
 			Click("ＤＢデータ作成", Closes("DebugDataCreateForm"));
+		}
+
+		[Fact]
+		public void TheCellCommandsOfTheMenuAndTheContextMenuReachTheCell()
+		{
+			const string list = "H06000_D_1_C26";
+			ListManager.SetList(list, new[,] { { "", "" }, { "銀行", "" }, { "組合", "" } });
+			try
+			{
+				Start();
+				Click("新規作成");
+				Type(Screen, "X_Number", "A001");
+				Screen.MoveFieldNo("X_Number", 0);
+				TextBox editor = (TextBox)Screen.Row.Editor;
+				editor.SelectAll();
+				Click("コピー");
+				Assert.Equal("A001", Clipboard.GetText());
+				Click("切り取り");
+				Assert.Equal("", editor.Text);
+				Click("貼り付け");
+				Assert.Equal("A001", editor.Text);
+				// the context menu of the screen
+				ContextMenuStrip menu = Screen.Row.ContextMenuStrip;
+				Assert.Equal(new[] { "切り取り(&T)", "コピー(&C)", "貼り付け(&P)", "上書き(&O)", "項目の編集(&I)...", "列の編集(&L)" },
+					menu.Items.Cast<ToolStripItem>().Where(i => i.Available).Select(i => i.Text));
+				editor.SelectAll();
+				ContextClick(menu, "切り取り(&T)");
+				Assert.Equal("", editor.Text);
+				ContextClick(menu, "貼り付け(&P)");
+				Assert.Equal("A001", editor.Text);
+
+				// 上書き turns a calculated cell into an entered one, and the context menu turns it back
+				Click("S01000_SINKOKU");
+				DataManager D = Screen.Row.DataManager;
+				Screen.MoveFieldNo("S01000_T_1_1_1", 0);
+				Click("上書き");
+				Assert.Equal(FieldAttribute.上書入力, D["S01000_T_1_1_1"].A);
+				ContextClick(Screen.Row.ContextMenuStrip, "上書き(&O)");
+				Assert.Equal(FieldAttribute.上書計算, D["S01000_T_1_1_1"].A);
+
+				// 項目の編集 edits the choices of a list cell
+				Click("H06000_SINKOKU");
+				Screen.MoveFieldNo(list, 0);
+				Click("項目の編集", Closes("FormListEdit"));
+			}
+			finally
+			{
+				ListManager.SetList(list, new string[0, 2]);
+			}
 		}
 	}
 }
