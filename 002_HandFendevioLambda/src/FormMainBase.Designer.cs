@@ -162,7 +162,6 @@ namespace Hand.Fendevio.Lambda
 			ultraToolbar1.Tools.AddToolRange(new string[] {
             "ファイル",
             "編集",
-            "印刷",
             "ツール",
             "デバッグ",
             "ヘルプ"});
@@ -204,6 +203,7 @@ namespace Hand.Fendevio.Lambda
             "別名で保存する",
             "データ管理",
             "データ作成",
+            "印刷",
             "終了"});
 			popupMenuTool1.SharedProps.Caption = "ファイル(&F)";
 			buttonTool1.SharedProps.Caption = "新規作成(&N)";

@@ -220,7 +220,7 @@ namespace Shohi20.Tests
 		{
 			Start();
 			Assert.Equal("魔法陣 消費税 平成20年改訂版", form.Text);
-			Assert.Equal(new[] { "ファイル(&F)", "編集(&E)", "(&1)基本情報", "(&2)申告書", "(&3)届出書", "(&6)電子申告", "印刷(&P)", "ツール(&T)", "ヘルプ(&H)" },
+			Assert.Equal(new[] { "ファイル(&F)", "編集(&E)", "(&1)基本情報", "(&2)申告書", "(&3)届出書", "(&6)電子申告", "ツール(&T)", "ヘルプ(&H)" },
 				form.MainMenuStrip.Items.Cast<ToolStripItem>().Where(i => i.Available).Select(i => i.Text));
 			// without data only the file, tool and help commands can be used
 			Assert.Equal(new[] { "ファイル(&F)", "ツール(&T)", "ヘルプ(&H)" },
@@ -258,12 +258,16 @@ namespace Shohi20.Tests
 			Assert.Equal(Shown("申告書"), form.TreeTyohyo.Nodes["申告書"].Nodes.Where(n => n.Visible).Select(n => n.Key));
 			Assert.True(form.TreeTyohyo.Nodes.All(n => n.Enabled));
 
-			// a click on a form in the report tree opens it
+			// a click on a form in the report tree opens it (what the tree gets from the mouse)
 			TreeView tree = form.TreeTyohyo;
 			TreeNode node = tree.Nodes.Find("S01000_SINKOKU", true).Single();
-			tree.SelectedNode = node;
-			typeof(TreeView).GetMethod("OnNodeMouseClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
-				.Invoke(tree, new object[] { new TreeNodeMouseClickEventArgs(node, MouseButtons.Left, 1, node.Bounds.X + 5, node.Bounds.Y + 5) });
+			node.EnsureVisible();
+			Pump();
+			MouseEventArgs click = new MouseEventArgs(MouseButtons.Left, 1, node.Bounds.X + 5, node.Bounds.Y + node.Bounds.Height / 2, 0);
+			foreach (string raise in new[] { "OnMouseDown", "OnMouseUp" })
+			{
+				typeof(Control).GetMethod(raise, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(tree, new object[] { click });
+			}
 			Pump();
 			Assert.Equal("S01000_SINKOKU", Screen.Name);
 			Assert.Equal("消費税及び地方消費税の申告書（一般用）", Screen.Text);

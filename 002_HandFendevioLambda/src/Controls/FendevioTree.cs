@@ -17,13 +17,14 @@ namespace Hand.Fendevio.Lambda.Controls
 		protected override void OnAfterSelect(TreeViewEventArgs e)
 		{
 			base.OnAfterSelect(e);
-			// クリックは OnNodeMouseClick、コードからの選択（TreeActive）では起こさない
-			if (e.Action == TreeViewAction.ByKeyboard && AfterNodeSelect != null)
+			// コードからの選択（TreeActive）では起こさない
+			if (e.Action != TreeViewAction.Unknown && AfterNodeSelect != null)
 			{
 				AfterNodeSelect();
 			}
 		}
 
+		// 選ばれているノードのクリックでは選択が変わらず OnAfterSelect が来ない
 		protected override void OnNodeMouseClick(TreeNodeMouseClickEventArgs e)
 		{
 			base.OnNodeMouseClick(e);
