@@ -586,6 +586,7 @@ namespace Hand.Fendevio.Lambda {
         /// <param name="sender_"></param>
         /// <param name="eventArgs_"></param>
         protected virtual void ReDraw(object sender_, EventArgs eventArgs_) {
+            this.RedrawMDIChildren();
         }
         #endregion MainFormから子への操作
         #endregion 帳票ウインドウへの処理

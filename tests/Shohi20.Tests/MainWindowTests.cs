@@ -285,7 +285,7 @@ namespace Shohi20.Tests
 			Assert.Equal("", Value(Screen, "M01000_T_2_2_4"));	// not calculated yet
 
 			Click("再計算");
-			Assert.Equal("10,000", Value(Screen, "M01000_T_2_2_4"));	// 10,500 without the 5% tax
+			Assert.Equal("10,000", Screen.Row.Editor.Text);	// 10,500 without the 5% tax, shown in the cell left active
 		}
 
 		[Fact]
