@@ -163,8 +163,8 @@ namespace Hand.Fendevio.Lambda
             "ファイル",
             "編集",
             "ツール",
-            "デバッグ",
-            "ヘルプ"});
+            "ヘルプ",
+            "デバッグ"});
 			ultraToolbar2.Tools.AddToolRange(new string[] {
             "新規作成",
             "開く",

@@ -772,11 +772,25 @@ namespace Infragistics.Win.UltraWinToolbars
         private static void HostControl(ToolStripDropDownItem dropDown, Control control)
         {
             if (control == null) return;
-            ToolStripControlHost host = new ToolStripControlHost(control);
+            ToolStripControlHost host = new ControlHost(control);
             host.AutoSize = false;
             host.Size = control.Size;
             dropDown.DropDownItems.Clear();
             dropDown.DropDownItems.Add(host);
+        }
+
+        // Mono sizes a drop-down from its items' preferred sizes, which for a hosted control filling the host is too
+        // small: the host asks for its own size.
+        private class ControlHost : ToolStripControlHost
+        {
+            public ControlHost(Control control) : base(control)
+            {
+            }
+
+            public override Size GetPreferredSize(Size constrainingSize)
+            {
+                return Size;
+            }
         }
 
         private interface IRankedStrip

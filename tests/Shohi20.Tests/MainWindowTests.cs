@@ -329,6 +329,7 @@ namespace Shohi20.Tests
 			recent.ShowDropDown();
 			Pump();
 			DataGridView list = Driver.Find<Infragistics.Win.UltraWinGrid.UltraGrid>(recent.DropDown);
+			Assert.Equal((int)(form.Width * 0.7), Driver.Find<UserControlDataList>(recent.DropDown).Width);	// the width the window gives it
 			Assert.Equal(3, list.Rows.Count);
 			DataGridViewRow b = list.Rows.Cast<DataGridViewRow>().Single(r => (string)((System.Data.DataRowView)r.DataBoundItem)["X_Number"] == "B001");
 			list.ClearSelection();
