@@ -170,11 +170,20 @@ namespace Infragistics.Win.UltraWinTabbedMdi
             {
                 if (child.IsDisposed || child.Disposing) continue;
                 Form target = child;
+                target.FormClosed -= ChildClosed;
+                target.FormClosed += ChildClosed;
                 ToolStripButton button = new ToolStripButton(child.Text);
                 button.Checked = child == mdiParent.ActiveMdiChild;
                 button.Click += delegate { target.Activate(); };
                 strip.Items.Add(button);
             }
+        }
+
+        // A closed child is listed in MdiChildren until it is disposed, after this event.
+        private void ChildClosed(object sender, FormClosedEventArgs e)
+        {
+            ((Form)sender).FormClosed -= ChildClosed;
+            if (mdiParent != null && mdiParent.IsHandleCreated) mdiParent.BeginInvoke((MethodInvoker)Refresh);
         }
 
         protected override void Dispose(bool disposing)

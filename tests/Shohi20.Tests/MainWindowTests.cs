@@ -396,6 +396,8 @@ namespace Shohi20.Tests
 			Assert.Equal(FormWindowState.Maximized, form.ActiveMdiChild.WindowState);
 			ToolStrip tabs = Driver.FindAll<ToolStrip>(form).Single(t => t.Visible && t.Items.Count == 2 && t.Items[0].Text == "基本情報");
 			Assert.Equal("消費税及び地方消費税の申告書（一般用）", tabs.Items[1].Text);
+			Click("閉じる");
+			Assert.Equal(new[] { "基本情報" }, tabs.Items.Cast<ToolStripItem>().Select(i => i.Text));
 
 			Click("タブ表示");
 			Assert.True(form.MdiChildren.All(f => f.WindowState == FormWindowState.Normal));
