@@ -131,11 +131,6 @@ namespace Shohi20.Tests
 			}
 		}
 
-		private static bool Visible<T>() where T : Form
-		{
-			return Application.OpenForms.OfType<T>().Any(f => f.Visible);
-		}
-
 		/// <summary>Presses the button of the message with this title (false while it is not shown).</summary>
 		private static bool Answer(string title, string button)
 		{
@@ -176,7 +171,7 @@ namespace Shohi20.Tests
 			return form.Toolbars.Tools[key].SharedProps.Enabled;
 		}
 
-		/// <summary>Closes the dialog of this class when it is shown (by name: some are internal or still stand-ins).</summary>
+		/// <summary>Closes the modal dialog of this class when it is shown.</summary>
 		private static Func<bool> Closes(string className)
 		{
 			return () =>
