@@ -406,6 +406,10 @@ namespace Hand.Fendevio.Lambda
 			try
 			{
 				Unlock();
+				bool invoke = InvokeEvent;
+				InvokeEvent = false;
+				this["X_FileName"].SS = FilePath;
+				InvokeEvent = invoke;
 				StorageForSave.Save(this, temp);
 				if (File.Exists(FilePath)) File.Delete(FilePath);
 				File.Move(temp, FilePath);

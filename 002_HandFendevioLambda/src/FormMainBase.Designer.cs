@@ -145,6 +145,11 @@ namespace Hand.Fendevio.Lambda
 			this.messageSetting6 = new Hand.Fendevio.Lambda.MessageSetting();
 			this.messageSetting7 = new Hand.Fendevio.Lambda.MessageSetting();
 			this.messageSetting8 = new Hand.Fendevio.Lambda.MessageSetting();
+			this.messageSetting9 = new Hand.Fendevio.Lambda.MessageSetting();
+			this.messageSetting10 = new Hand.Fendevio.Lambda.MessageSetting();
+			this.messageSetting11 = new Hand.Fendevio.Lambda.MessageSetting();
+			this.messageSetting12 = new Hand.Fendevio.Lambda.MessageSetting();
+			this.messageSetting13 = new Hand.Fendevio.Lambda.MessageSetting();
 			this.messageButton1 = new Hand.Fendevio.Lambda.MessageButton();
 			this.messageButton2 = new Hand.Fendevio.Lambda.MessageButton();
 			((System.ComponentModel.ISupportInitialize)(this.ultraToolbarsManager1)).BeginInit();
@@ -699,7 +704,12 @@ namespace Hand.Fendevio.Lambda
             this.messageSetting5,
             this.messageSetting6,
             this.messageSetting7,
-            this.messageSetting8});
+            this.messageSetting8,
+            this.messageSetting9,
+            this.messageSetting10,
+            this.messageSetting11,
+            this.messageSetting12,
+            this.messageSetting13});
 			// 
 			// messageSetting1
 			// 
@@ -789,6 +799,61 @@ namespace Hand.Fendevio.Lambda
 			this.messageSetting8.MessageMain = "魔法陣を終了してからWindowsを終了してください";
 			this.messageSetting8.Title = "Windowsの終了";
 			// 
+			// messageSetting9
+			// 
+			this.messageSetting9.AcceptButton = "M01OK";
+			this.messageSetting9.Button = ((System.Collections.Generic.List<string>)(resources.GetObject("messageSetting2.Button")));
+			this.messageSetting9.CancelButton = "";
+			this.messageSetting9.IconType = Hand.Fendevio.Lambda.MessageIconType.WARNING;
+			this.messageSetting9.ID = "M73";
+			this.messageSetting9.MessageDetail = "印刷設定の保存中にエラーが発生しました。\r\n変更した設定は次回の印刷に引き継がれません。";
+			this.messageSetting9.MessageMain = "印刷設定を保存できませんでした";
+			this.messageSetting9.Title = "印刷設定の保存";
+			// 
+			// messageSetting10
+			// 
+			this.messageSetting10.AcceptButton = "M01OK";
+			this.messageSetting10.Button = ((System.Collections.Generic.List<string>)(resources.GetObject("messageSetting2.Button")));
+			this.messageSetting10.CancelButton = "";
+			this.messageSetting10.IconType = Hand.Fendevio.Lambda.MessageIconType.WARNING;
+			this.messageSetting10.ID = "M74";
+			this.messageSetting10.MessageDetail = "選択されたプリンタは使用できません。\r\n通常使うプリンタに切り替えます。";
+			this.messageSetting10.MessageMain = "プリンタを使用できません";
+			this.messageSetting10.Title = "プリンタの確認";
+			// 
+			// messageSetting11
+			// 
+			this.messageSetting11.AcceptButton = "M01OK";
+			this.messageSetting11.Button = ((System.Collections.Generic.List<string>)(resources.GetObject("messageSetting2.Button")));
+			this.messageSetting11.CancelButton = "";
+			this.messageSetting11.IconType = Hand.Fendevio.Lambda.MessageIconType.ERROR;
+			this.messageSetting11.ID = "M75";
+			this.messageSetting11.MessageDetail = "印刷中にエラーが発生しました。\r\nプリンタの状態を確認して、もう一度印刷してください。\r\n通常使うプリンタに切り替えます。";
+			this.messageSetting11.MessageMain = "印刷中にエラーが発生しました";
+			this.messageSetting11.Title = "印刷エラー";
+			// 
+			// messageSetting12
+			// 
+			this.messageSetting12.AcceptButton = "M01OK";
+			this.messageSetting12.Button = ((System.Collections.Generic.List<string>)(resources.GetObject("messageSetting2.Button")));
+			this.messageSetting12.CancelButton = "";
+			this.messageSetting12.IconType = Hand.Fendevio.Lambda.MessageIconType.WARNING;
+			this.messageSetting12.ID = "M91";
+			this.messageSetting12.MessageDetail = "印刷は中止されました。";
+			this.messageSetting12.MessageMain = "印刷を中止しました";
+			this.messageSetting12.Title = "印刷の中止";
+			// 
+			// messageSetting13
+			// 
+			this.messageSetting13.AcceptButton = "M01OK";
+			this.messageSetting13.Button = ((System.Collections.Generic.List<string>)(resources.GetObject("messageSetting2.Button")));
+			this.messageSetting13.CancelButton = "";
+			this.messageSetting13.IconType = Hand.Fendevio.Lambda.MessageIconType.WARNING;
+			this.messageSetting13.ID = "M92";
+			this.messageSetting13.MessageDetail = "印刷する帳票が選択されていないか、印刷するページがありません。";
+			this.messageSetting13.MessageMain = "印刷するものがありません";
+			this.messageSetting13.Title = "印刷";
+			// 
 			// messageButton1
 			// 
 			this.messageButton1.ID = "M89Yes";
@@ -870,6 +935,11 @@ namespace Hand.Fendevio.Lambda
 		private Hand.Fendevio.Lambda.MessageSetting messageSetting6;
 		private Hand.Fendevio.Lambda.MessageSetting messageSetting7;
 		private Hand.Fendevio.Lambda.MessageSetting messageSetting8;
+		private Hand.Fendevio.Lambda.MessageSetting messageSetting9;
+		private Hand.Fendevio.Lambda.MessageSetting messageSetting10;
+		private Hand.Fendevio.Lambda.MessageSetting messageSetting11;
+		private Hand.Fendevio.Lambda.MessageSetting messageSetting12;
+		private Hand.Fendevio.Lambda.MessageSetting messageSetting13;
 		private Hand.Fendevio.Lambda.MessageButton messageButton1;
 		private Hand.Fendevio.Lambda.MessageButton messageButton2;
 	}

@@ -146,10 +146,14 @@ namespace Infragistics.Win.UltraWinTabbedMdi
             get { return enabled; }
             set
             {
+                // Set again on every activation: only a change lays the screens out anew.
+                if (enabled == value) return;
                 enabled = value;
-                if (mdiParent != null)
+                if (mdiParent != null && value && mdiParent.ActiveMdiChild != null)
+                    mdiParent.ActiveMdiChild.WindowState = FormWindowState.Maximized;
+                else if (mdiParent != null)
                     foreach (Form child in mdiParent.MdiChildren)
-                        child.WindowState = value ? FormWindowState.Maximized : FormWindowState.Normal;
+                        child.WindowState = FormWindowState.Normal;
                 Refresh();
             }
         }

@@ -58,6 +58,7 @@ namespace Shohi20.Tests
 			Assert.Equal("A001", data.ItItem("X_Number"));
 			Assert.Equal("10000", data.ItItem("M12000_T_2_3_7"));
 			Assert.Equal("", data.ItItem("X_MEMO"));
+			Assert.Equal(path, data.ItItem("X_FileName"));	// the file name of the property panel
 
 			// 開いている間は他から書けない
 			DataManager other = TestData.NewDataManager();

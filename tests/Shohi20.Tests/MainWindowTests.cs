@@ -385,12 +385,25 @@ namespace Shohi20.Tests
 		public void TabViewShowsTheScreenMaximizedUnderTabsAndBack()
 		{
 			Start();
+			form.Size = new System.Drawing.Size(1200, 1000);	// larger than a screen
 			Click("新規作成");
 			Click("S01000_SINKOKU");
 			Click("タブ表示");
-			Assert.Equal(FormWindowState.Maximized, form.ActiveMdiChild.WindowState);
+			MdiClient area = form.Controls.OfType<MdiClient>().Single();
+			Func<bool> fills = () => form.ActiveMdiChild.WindowState == FormWindowState.Maximized
+				&& form.ActiveMdiChild.Width >= area.ClientSize.Width && form.ActiveMdiChild.Height >= area.ClientSize.Height;
+			Assert.True(fills());
 			ToolStrip tabs = Driver.FindAll<ToolStrip>(form).Single(t => t.Visible && t.Items.Count == 2 && t.Items[0].Text == "基本情報");
 			Assert.Equal("消費税及び地方消費税の申告書（一般用）", tabs.Items[1].Text);
+			// a screen reached through its tab or opened while the tabs are shown fills the area too
+			tabs.Items[0].PerformClick();
+			Pump();
+			Assert.True(fills());
+			Click("H06000_SINKOKU");
+			Assert.True(fills());
+			Click("閉じる");
+			tabs.Items[1].PerformClick();
+			Pump();
 			Click("閉じる");
 			Assert.Equal(new[] { "基本情報" }, tabs.Items.Cast<ToolStripItem>().Select(i => i.Text));
 
