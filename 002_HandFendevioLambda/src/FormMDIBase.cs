@@ -114,6 +114,8 @@ namespace Hand.Fendevio.Lambda
 		{
 			foreach (Control control in Controls)
 			{
+				// Mono's text box shows its own menu before the strip unless that menu is taken away
+				if (control is TextBox) control.ContextMenu = null;
 				if (control is Row || control is IInputCompo) control.ContextMenuStrip = contextMenuStrip_;
 			}
 		}
