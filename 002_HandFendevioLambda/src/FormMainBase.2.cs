@@ -798,7 +798,7 @@ namespace Hand.Fendevio.Lambda
                                                 count++;
                                                 dialog.SetCopyCount(count + @"/" + selectCount + "ファイル中");
                                                 dialog.SetCopySize(System.IO.Path.GetFileName(fileName));
-                                                convertProc_(_dataManager);
+                                                _dataManager.Convert(convertProc_, fileName, dialog);
                                             }
                                             catch (LambdaCancelException e)
                                             {

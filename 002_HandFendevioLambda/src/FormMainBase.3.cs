@@ -172,7 +172,7 @@ namespace Hand.Fendevio.Lambda
                                         this.messageManagerLambda.MessageLogComWriter.SilentFlag = true;
 
                                         //このメソッドの終了を待って次へ進む為、非同期ではない
-                                        convertProc_(_dataManager);
+                                        _dataManager.Convert(convertProc_, fileName, dialog);
 
                                         count++;
                                         // ダイアログを閉じます

@@ -138,7 +138,7 @@ namespace Shohi20.Tests
 			Assert.Equal("3", amended["X_SHINKOKUKBNkubunCD"].S);
 		}
 
-		private string WriteOldFolder(string name)
+		internal static string WriteOldFolder(string dir, string name)
 		{
 			string folder = Path.Combine(dir, "old", name);
 			Directory.CreateDirectory(folder);
@@ -156,7 +156,7 @@ namespace Shohi20.Tests
 		[Fact]
 		public void OldEditionFolderIsConvertedAndCarriedOver()
 		{
-			string folder = WriteOldFolder("S0000001S");
+			string folder = WriteOldFolder(dir, "S0000001S");
 			Directory.CreateDirectory(Path.Combine(dir, "old", "N0000001N"));
 			var meta = new ShohiStorage().GetMetaList(Path.Combine(dir, "old"));
 			Assert.Equal(new[] { "B002", "有限会社　旧版", "16", folder }, new[] { meta[0]["X_Number"], meta[0]["X_NOZEISHANM"], meta[0]["X_Ban"], meta[0]["FullPathName"] });
@@ -333,7 +333,7 @@ namespace Shohi20.Tests
 		[Fact]
 		public void OldCarryOverDialogListsTheOldEditionFolderAndCarriesItOver()
 		{
-			WriteOldFolder("S0000001S");
+			WriteOldFolder(dir, "S0000001S");
 			Directory.CreateDirectory(Path.Combine(dir, "old", "N0000001N"));
 			using (FormOldKurikoshi form = new FormOldKurikoshi())
 			{

@@ -427,6 +427,38 @@ namespace Shohi20.Tests
 		}
 
 		[Fact]
+		public void CarryOverFromTheMenusWritesTheNextPeriodsReturnAndOpensIt()
+		{
+			SaveReturn("A001", "X_KAZEIKIKANFROMyy", "19", "X_KAZEIKIKANTOyy", "20");
+			string carried = Path.Combine(work, "A001(2).shz");
+			Start();
+			Click("データ繰越New",
+				() => Application.OpenForms.OfType<FormKurikoshi>().Any(f => f.Visible && DataDialogTests.Rows(f).Count == 1
+					&& DataDialogTests.Select(f, "A001") && Driver.ClickTool(f, "データ繰越開始(&O)")),
+				SaveAs(carried),
+				() => Answer("データ繰越終了", "&OK"));
+			Assert.Equal("20", Screen.Row.DataManager["X_KAZEIKIKANFROMyy"].S);
+			DataManager D = TestData.NewDataManager();
+			D.Open(carried, false);
+			Assert.Equal("20", D["X_KAZEIKIKANFROMyy"].S);
+			Assert.Equal("A001", D["X_Number"].S);
+			D.CloseProcess();
+
+			// and from the old edition's folder
+			ConvertTests.WriteOldFolder(dir, "S0000001S");
+			config.Setting.OldFendevioDataDirectory = Path.Combine(dir, "old");
+			carried = Path.Combine(work, "B002.shz");
+			Click("データ繰越Old",
+				() => Answer("データを閉じる", "はい(&Y)"),
+				() => Application.OpenForms.OfType<FormOldKurikoshi>().Any(f => f.Visible && DataDialogTests.Rows(f).Count == 1
+					&& DataDialogTests.Select(f, "B002") && Driver.ClickTool(f, "データ繰越開始(&O)")),
+				SaveAs(carried),
+				() => Answer("データ繰越終了", "&OK"));
+			D.Open(carried, false);
+			Assert.Equal(new[] { "B002", "17" }, new[] { D["X_Number"].S, D["X_KAZEIKIKANFROMyy"].S });
+		}
+
+		[Fact]
 		public void ThePrintCommandsOpenTheirDialogsAndTheSettingsResetToTheFirstLayout()
 		{
 			Start();
