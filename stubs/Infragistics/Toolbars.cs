@@ -680,6 +680,8 @@ namespace Infragistics.Win.UltraWinToolbars
         {
             dirty = false;
             if (container == null) return;
+            // A menu left open would stay on the screen without its strip (a command run from a drop-down's list).
+            CloseDropDowns();
             foreach (ToolBase root in Tools)
             {
                 root.SharedProps.Items.Clear();
@@ -766,6 +768,13 @@ namespace Infragistics.Win.UltraWinToolbars
             };
             if (container.IsHandleCreated) container.BeginInvoke(click);
             else click();
+        }
+
+        private void CloseDropDowns()
+        {
+            foreach (ToolBase tool in Tools)
+                foreach (ToolStripItem item in tool.SharedProps.Items)
+                    if (item is ToolStripDropDownItem && ((ToolStripDropDownItem)item).DropDown.Visible) ((ToolStripDropDownItem)item).HideDropDown();
         }
 
         // A control has one parent, so it moves into the drop-down that opens, sized as it is now.

@@ -333,7 +333,7 @@ namespace Shohi20.Tests
 			typeof(Control).GetMethod("OnMouseClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
 				.Invoke(list, new object[] { new MouseEventArgs(MouseButtons.Left, 1, cell.X + 20, cell.Y + cell.Height / 2, 0) });
 			Pump();
-			file.HideDropDown();
+			Assert.False(file.DropDown.Visible || recent.DropDown.Visible);	// the menu closes as the file opens
 			Assert.Equal("B001", Value(Screen, "X_Number"));
 			Assert.Equal(Path.Combine(work, "B001.shz"), config.Setting.OpenFileLog[0]);
 		}
