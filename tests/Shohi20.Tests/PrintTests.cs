@@ -273,6 +273,7 @@ namespace Shohi20.Tests
 				D.MessageMan = new MessageManager();
 				D["M12000_T_1_1_5"].C = 10512345;
 				D["H06000_T_3_1_2"].C = 2345678;
+				D["M01000_T_2_1_2"].C = 3456789;
 				DataTable rows = D.T.Tables["H060001"];
 				for (int i = 1; i <= 8; i++)
 				{
@@ -324,6 +325,7 @@ namespace Shohi20.Tests
 				// Every form but the two lists printed from a DataSet (DATLST, LOGLST).
 				Assert.Equal(Regex.Matches(formInfo, "<ID>").Count - 2, drawn.Count);
 				Assert.Contains("10,512,345", drawn["M12000"][0]);
+				Assert.Contains("3,456,789", drawn["M01000"][0]);	// M01000 prints on the sheet of M02000
 				// Seven list rows a page: the eighth row is on page 2, under the same header.
 				Assert.Equal(2, drawn["H06000"].Count);
 				Assert.Contains("7,000,001", drawn["H06000"][0]);
@@ -371,7 +373,7 @@ namespace Shohi20.Tests
 				{
 					"S01000 消費税及び地方消費税の申告書（一般用）  【カラー】", "S01000 消費税及び地方消費税の申告書（一般用）  【白黒】",
 					"H01000 付表１  消費税額計算表", "H02200 付表２－（２）  課税売上割合・控除対象仕入税額等の計算表",
-					"H06000 明細書（H06000）", "M01000 課税標準額の計算表", "M02000 課税仕入等の税額の計算表", "M04000 計算表（M04000）",
+					"H06000 明細書（H06000）", "M01000 課税標準額の計算表", "M02000 課税標準額及び課税仕入等の税額の計算表", "M04000 計算表（M04000）",
 				}, listed);
 				// 全選択 ticks the forms with input only, in each copy kind.
 				Assert.Equal(new[] { "S01000 提出用・控用", "S01000 提出用・控用", "H01000 提出用・控用", "H02200 提出用・控用" }, ticked);
