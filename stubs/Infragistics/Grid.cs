@@ -37,6 +37,14 @@ namespace Infragistics.Win.UltraWinGrid
 
         public UltraGridLayout DisplayLayout { get; private set; }
 
+        // A tick in a check box column counts at once, as the grid's Value shows it (else the row being edited keeps the
+        // old value until the cell is left, and a command from the toolbar misses it).
+        protected override void OnCellContentClick(DataGridViewCellEventArgs e)
+        {
+            base.OnCellContentClick(e);
+            if (e.RowIndex >= 0 && e.ColumnIndex >= 0 && this[e.ColumnIndex, e.RowIndex] is DataGridViewCheckBoxCell) EndEdit();
+        }
+
         /// <summary>The rows as grid rows; the DataGridView rows stay reachable through a cast to DataGridView.</summary>
         public new UltraGridRowsCollection Rows { get; private set; }
 

@@ -276,10 +276,15 @@ namespace Shohi20.Tests
 			return true;
 		}
 
+		/// <summary>Ticks the row's check box with a mouse click</summary>
 		private static bool Check(FormOpenBase form, string number)
 		{
 			DataGridView grid = Driver.Find<Infragistics.Win.UltraWinGrid.UltraGrid>(form);
-			grid.Rows.Cast<DataGridViewRow>().First(r => (string)((System.Data.DataRowView)r.DataBoundItem)["X_Number"] == number).Cells["Check"].Value = true;
+			DataGridViewCell cell = grid.Rows.Cast<DataGridViewRow>().First(r => (string)((System.Data.DataRowView)r.DataBoundItem)["X_Number"] == number).Cells["Check"];
+			System.Drawing.Rectangle box = grid.GetCellDisplayRectangle(cell.ColumnIndex, cell.RowIndex, false);
+			MouseEventArgs click = new MouseEventArgs(MouseButtons.Left, 1, box.X + box.Width / 2, box.Y + box.Height / 2, 0);
+			foreach (string name in new[] { "OnMouseDown", "OnMouseUp", "OnMouseClick" })
+				typeof(DataGridView).GetMethod(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(grid, new object[] { click });
 			return true;
 		}
 		#endregion
