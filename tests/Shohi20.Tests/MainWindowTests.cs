@@ -567,6 +567,14 @@ namespace Shohi20.Tests
 				Click("H06000_SINKOKU");
 				Screen.MoveFieldNo(list, 0);
 				Click("項目の編集", Closes("FormListEdit"));
+
+				// the list's row commands are under 列の編集
+				Type(Screen, "H06000_D_1_C1", "A");
+				Screen.MoveFieldNo("H06000_D_1_C1", 0);
+				Click("列の挿入");
+				Assert.Equal(2, D.T.Tables["H060001"].Rows.Count);
+				Click("列の削除");
+				Assert.Single(D.T.Tables["H060001"].Rows);
 			}
 			finally
 			{

@@ -213,7 +213,8 @@ namespace Hand.Fendevio.Lambda.Controls
 			if (row == null) return new RowEditState();
 			List<DataRow> all = AllRows();
 			int index = all.IndexOf(row);
-			return new RowEditState { IsLength = true, IsInsert = true, IsDelete = true, IsCopy = true, IsPaste = true, IsTop = index > 0, IsBottom = index < all.Count - 1 };
+			// the product hides 行の編集 and offers these commands under 列の編集 (IsSide)
+			return new RowEditState { IsLength = true, IsSide = true, IsInsert = true, IsDelete = true, IsCopy = true, IsPaste = true, IsTop = index > 0, IsBottom = index < all.Count - 1 };
 		}
 
 		public override PageState GetPageState()
