@@ -270,6 +270,7 @@ namespace Hand.Fendevio.Lambda
 			buttonTool22.SharedProps.Caption = "貼り付け(&P)";
 			stateButtonTool1.SharedProps.Caption = "上書き(&O)";
 			stateButtonTool1.SharedProps.ToolTipText = "計算された金額を入力した金額で上書きします";
+			stateButtonTool1.SharedProps.Shortcut = System.Windows.Forms.Shortcut.F9;
 			buttonTool23.SharedProps.Caption = "項目の編集(&I)...";
 			buttonTool23.SharedProps.ToolTipText = "選択肢の項目を編集します";
 			popupMenuTool5.Tools.AddToolRange(new string[] {

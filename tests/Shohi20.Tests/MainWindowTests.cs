@@ -558,7 +558,10 @@ namespace Shohi20.Tests
 				Click("S01000_SINKOKU");
 				DataManager D = Screen.Row.DataManager;
 				Screen.MoveFieldNo("S01000_T_1_1_1", 0);
-				Click("上書き");
+				Message key = new Message();	// F9 in the cell: the shortcut of 上書き
+				typeof(Control).GetMethod("ProcessCmdKey", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+					.Invoke(Screen.Row.Editor, new object[] { key, Keys.F9 });
+				Pump();
 				Assert.Equal(FieldAttribute.上書入力, D["S01000_T_1_1_1"].A);
 				ContextClick(Screen.Row.ContextMenuStrip, "上書き(&O)");
 				Assert.Equal(FieldAttribute.上書計算, D["S01000_T_1_1_1"].A);
