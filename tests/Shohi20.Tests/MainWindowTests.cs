@@ -558,7 +558,8 @@ namespace Shohi20.Tests
 				Click("S01000_SINKOKU");
 				DataManager D = Screen.Row.DataManager;
 				Screen.MoveFieldNo("S01000_T_1_1_1", 0);
-				Message key = new Message();	// F9 in the cell: the shortcut of 上書き
+				// F9 in the cell: the shortcut of 上書き
+				Message key = Message.Create(Screen.Row.Editor.Handle, 0x100, (IntPtr)Keys.F9, IntPtr.Zero);
 				typeof(Control).GetMethod("ProcessCmdKey", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
 					.Invoke(Screen.Row.Editor, new object[] { key, Keys.F9 });
 				Pump();
