@@ -406,10 +406,7 @@ namespace Hand.Fendevio.Lambda
 			try
 			{
 				Unlock();
-				bool invoke = InvokeEvent;
-				InvokeEvent = false;
-				this["X_FileName"].SS = FilePath;
-				InvokeEvent = invoke;
+				SetFileName(FilePath);
 				StorageForSave.Save(this, temp);
 				if (File.Exists(FilePath)) File.Delete(FilePath);
 				File.Move(temp, FilePath);
@@ -543,21 +540,27 @@ namespace Hand.Fendevio.Lambda
 			if (!IsDataAlive || !Modified) return;
 			try
 			{
-				bool invoke = InvokeEvent;
-				InvokeEvent = false;
-				try
-				{
-					this["X_FileName"].SS = FilePath == TempFilePath ? "" : FilePath;
-				}
-				finally
-				{
-					InvokeEvent = invoke;
-				}
+				SetFileName(FilePath == TempFilePath ? "" : FilePath);
 				StorageForSave.AutoSave(this);
 			}
 			catch (Exception ex)
 			{
 				throw new LambdaException("自動保存エラー", ex);
+			}
+		}
+
+		/// <summary>保存するデータの元のファイル名（X_FileName）を、変更の知らせなしに書く</summary>
+		private void SetFileName(string path_)
+		{
+			bool invoke = InvokeEvent;
+			InvokeEvent = false;
+			try
+			{
+				this["X_FileName"].SS = path_;
+			}
+			finally
+			{
+				InvokeEvent = invoke;
 			}
 		}
 
