@@ -13,7 +13,11 @@ namespace Hand.Fendevio.Shohi20
 
 		public void Calculate(DataManager D, EventArgs eventArgs_)
 		{
-			// No field of this form is derived: every field is an input.
+			D["T04000_T_1_1_2"].C = D["T04000_T_1_1_3"].C != 0 ? (decimal)4 : 0;
+			D["T04000_T_2_1_2"].C = D["T04000_T_2_1_3"].C != 0 ? (decimal)4 : 0;
+			D["T04000_T_3_1_2"].C = D["T04000_T_3_1_3"].C != 0 ? (decimal)4 : 0;
+			D["T04000_T_4_1_1"].C = D["T04000_T_4_1_2"].C != 0 ? (decimal)4 : 0;
+			D["T04000_T_4_1_5"].C = D["T04000_T_4_1_6"].C != 0 ? (decimal)4 : 0;
 		}
 	}
 }

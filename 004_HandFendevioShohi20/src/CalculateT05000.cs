@@ -13,7 +13,12 @@ namespace Hand.Fendevio.Shohi20
 
 		public void Calculate(DataManager D, EventArgs eventArgs_)
 		{
-			// No field of this form is derived: every field is an input.
+			D["T05000_T_1_1_1"].C = D["T05000_T_1_1_2"].C != 0 ? (decimal)4 : 0;
+			D["T05000_T_1_1_5"].C = D["T05000_T_1_1_6"].C != 0 ? (decimal)4 : 0;
+			D["T05000_T_1_1_9"].C = D["T05000_T_1_1_10"].C != 0 ? (decimal)4 : 0;
+			D["T05000_T_1_1_13"].C = D["T05000_T_1_1_14"].C != 0 ? (decimal)4 : 0;
+			D["T05000_T_1_1_17"].C = D["T05000_T_1_1_18"].C != 0 ? (decimal)4 : 0;
+			D["T05000_T_1_1_22"].C = D["T05000_T_1_1_23"].C != 0 ? (decimal)4 : 0;
 		}
 	}
 }

@@ -13,7 +13,9 @@ namespace Hand.Fendevio.Shohi20
 
 		public void Calculate(DataManager D, EventArgs eventArgs_)
 		{
-			// No field of this form is derived: every field is an input.
+			D["T07000_T_1_1_1"].C = D["T07000_T_1_1_2"].C != 0 ? (decimal)4 : 0;
+			D["T07000_T_1_1_5"].C = D["T07000_T_1_1_6"].C != 0 ? (decimal)4 : 0;
+			D["T07000_T_1_1_13"].C = D["T07000_T_1_1_14"].C != 0 ? (decimal)4 : 0;
 		}
 	}
 }

@@ -13,7 +13,11 @@ namespace Hand.Fendevio.Shohi20
 
 		public void Calculate(DataManager D, EventArgs eventArgs_)
 		{
-			// No field of this form is derived: every field is an input.
+			D["T31000_T_1_1_1"].C = D["T31000_T_1_1_2"].C != 0 ? (decimal)4 : 0;
+			D["T31000_T_1_1_8"].C = D["T31000_T_1_1_9"].C != 0 ? (decimal)4 : 0;
+			D["T31000_T_1_1_12"].C = D["T31000_T_1_1_13"].C != 0 ? (decimal)4 : 0;
+			D["T31000_T_1_1_17"].C = D["T31000_T_1_1_18"].C != 0 ? (decimal)4 : 0;
+			D["T31000_T_1_1_21"].C = D["T31000_T_1_1_22"].C != 0 ? (decimal)4 : 0;
 		}
 	}
 }

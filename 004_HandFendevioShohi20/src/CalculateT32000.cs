@@ -13,7 +13,10 @@ namespace Hand.Fendevio.Shohi20
 
 		public void Calculate(DataManager D, EventArgs eventArgs_)
 		{
-			// No field of this form is derived: every field is an input.
+			D["T32000_T_1_1_1"].C = D["T32000_T_1_1_2"].C != 0 ? (decimal)4 : 0;
+			D["T32000_T_1_1_7"].C = D["T32000_T_1_1_8"].C != 0 ? (decimal)4 : 0;
+			D["T32000_T_1_1_11"].C = D["T32000_T_1_1_12"].C != 0 ? (decimal)4 : 0;
+			D["T32000_T_1_1_15"].C = D["T32000_T_1_1_16"].C != 0 ? (decimal)4 : 0;
 		}
 	}
 }

@@ -43,6 +43,20 @@ namespace Shohi20.Tests
 			Assert.Equal(10000m, D["M12000_T_2_3_7"].C);
 		}
 
+		[Fact]
+		public void AYearOnANotificationFormSetsItsCodeField()
+		{
+			DataManager D = TestData.NewCalculatingDataManager();
+			D["T24000_T_1_1_2"].C = 20;
+			D["T04000_T_4_1_6"].C = 20;
+			Assert.Equal(4m, D["T24000_T_1_1_1"].C);
+			Assert.Equal(4m, D["T04000_T_4_1_5"].C);
+
+			D["T24000_T_1_1_2"].C = 0;
+			Assert.Equal(0m, D["T24000_T_1_1_1"].C);
+			Assert.Equal(4m, D["T04000_T_4_1_5"].C);
+		}
+
 		[Theory]
 		[InlineData("12345.67", 3, "12000")]
 		[InlineData("400440", 2, "400400")]
