@@ -476,7 +476,14 @@ namespace Hand.Fendevio.Lambda
 		/// <summary>変換のために元のファイルを読み込む</summary>
 		public void ConvertPreOpen(string path_)
 		{
-			Load(path_);
+			try
+			{
+				Load(path_);
+			}
+			catch (Exception ex) when (!(ex is LambdaException))
+			{
+				throw new LambdaException("データを開く際にエラーが発生しました", ex);
+			}
 			convertSource = path_;
 			FilePath = "";
 		}

@@ -42,7 +42,7 @@ namespace Hand.Fendevio.Lambda
 			get { return rootDirectory; }
 			set
 			{
-				rootDirectory = value.TrimEnd(Path.DirectorySeparatorChar);
+				rootDirectory = Path.GetPathRoot(value) == value ? value : value.TrimEnd(Path.DirectorySeparatorChar);
 				treeViewFolder.Nodes.Clear();
 				treeViewFolder.Nodes.Add(NewNode(rootDirectory, rootNodeCaption));
 			}

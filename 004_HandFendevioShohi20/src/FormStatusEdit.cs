@@ -48,6 +48,7 @@ namespace Hand.Fendevio.Shohi20
 			// 
 			// userControlDataList1
 			// 
+			this.userControlDataList1.MultiSelect = true;
 			this.userControlDataList1.Size = new System.Drawing.Size(764, 481);
 			// 
 			// userControlFolderTree

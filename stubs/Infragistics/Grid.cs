@@ -45,6 +45,22 @@ namespace Infragistics.Win.UltraWinGrid
             if (e.RowIndex >= 0 && e.ColumnIndex >= 0 && this[e.ColumnIndex, e.RowIndex] is DataGridViewCheckBoxCell) EndEdit();
         }
 
+        // A ctrl+click adds the row to the chosen rows or takes it out where several rows may be chosen. (Under Mono a
+        // bound grid first makes the clicked row the only chosen one as the current row moves, then toggles it off.)
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            HitTestInfo hit = HitTest(e.X, e.Y);
+            bool toggle = MultiSelect && (ModifierKeys & Keys.Control) == Keys.Control && hit.Type == DataGridViewHitTestType.Cell;
+            List<DataGridViewRow> chosen = new List<DataGridViewRow>();
+            foreach (DataGridViewRow row in SelectedRows) chosen.Add(row);
+            base.OnMouseDown(e);
+            if (!toggle) return;
+            DataGridViewRow clicked = base.Rows[hit.RowIndex];
+            bool wasChosen = chosen.Remove(clicked);
+            foreach (DataGridViewRow row in chosen) row.Selected = true;
+            clicked.Selected = !wasChosen;
+        }
+
         /// <summary>The rows as grid rows; the DataGridView rows stay reachable through a cast to DataGridView.</summary>
         public new UltraGridRowsCollection Rows { get; private set; }
 

@@ -109,7 +109,14 @@ namespace Shohi20.Tests
 			string[] files = { Save(backup, "A001", "見本一"), Save(backup, "B002", "見本二"), Save(backup, "C003", "見本三") };
 			Assert.Equal(DialogResult.OK, Wizard(false, form => new Func<bool>[]
 			{
-				() => { form.Controls.Find("textSource", true)[0].Text = backup; return true; },
+				// リストア元のフォルダは一文字ずつ入力する（途中の "/" も、あるフォルダとして一覧する）。出たメッセージは閉じて残す
+				() =>
+				{
+					Control source = form.Controls.Find("textSource", true)[0];
+					if (Driver.Active<FormMessage>(message => { shown.Add(Driver.AllText(message)); Driver.FindButton(message, "OK").PerformClick(); })) return false;
+					if (source.Text != backup) form.BeginInvoke((Action)(() => source.Text = backup.Substring(0, source.Text.Length + 1)));
+					return source.Text == backup;
+				},
 				() => Rows(form).Count == 3 && CheckAll(form) && Driver.ClickButton(form, "次へ(&N) >"),
 				// リストア先は作業フォルダ
 				() => Step(form, 2) && form.Controls.Find("textDest", true)[0].Text == work && Driver.ClickButton(form, "次へ(&N) >"),
@@ -319,6 +326,7 @@ namespace Shohi20.Tests
 					"M53Yes", "M53No"),
 				NewSetting("M58", "バックアップ先のフォルダに問題があります",
 					"選択されたバックアップ先フォルダに以下のような問題があります。\r\n・ドライブの準備ができていない\r\n・フォルダが存在しない\r\n・フォルダにアクセス権がない\r\n\r\n再度選択しなおしてください。", "M01OK"),
+				NewSetting("M60", "選択されたフォルダに問題があります", "", "M01OK"),
 				NewSetting("M65", "<0>が完了しました", "以下のデータの<0>を完了しました。\r\n\r\n<2>\r\n\r\n<1>", "M01OK"),
 				NewSetting("M66", "<0>が完了しました", "【正常に完了したデータ】\r\n<2>\r\n【エラー発生により完了できなかったデータ】\r\n<3>\r\n\r\n<1>", "M01OK"),
 			});

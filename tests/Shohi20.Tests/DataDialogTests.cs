@@ -149,22 +149,13 @@ namespace Shohi20.Tests
 			Assert.False(File.Exists(c));
 		}
 
-		/// <summary>製品の FormStatusEdit は印刷が組み込まれるまで外にあるので、基本のフォームで複数行を選べるようにして使う</summary>
-		private class MultiStatusEdit : FormStatusEditBase
-		{
-			public MultiStatusEdit()
-			{
-				userControlDataList1.MultiSelect = true;
-			}
-		}
-
 		[Fact]
 		public void StatusOfSeveralFilesChangesAtOnce()
 		{
 			string a = Save("A001", "見本一", "作成中");
 			string b = Save("B002", "見本二", "作成中");
 			string c = Save("C003", "見本三", "作成中");
-			using (MultiStatusEdit form = SetUp(new MultiStatusEdit()))
+			using (FormStatusEdit form = SetUp(new FormStatusEdit()))
 			{
 				Driver.Run(form.ShowDialog,
 					() => Rows(form).Count == 3 && Select(form, "A001", "B002"),
@@ -264,14 +255,24 @@ namespace Shohi20.Tests
 				.Select(r => (System.Data.DataRowView)r.DataBoundItem).ToList();
 		}
 
-		/// <summary>管理番号の行だけを選ぶ</summary>
+		/// <summary>管理番号の行だけを選ぶ：最初の行をクリックし、残りの行を ctrl を押してクリックする</summary>
 		internal static bool Select(FormOpenBase form, params string[] numbers)
 		{
-			DataGridView grid = Driver.Find<Infragistics.Win.UltraWinGrid.UltraGrid>(form);
-			grid.ClearSelection();
-			foreach (DataGridViewRow row in grid.Rows)
+			// Mono の X11 のキーボードが ctrl を押されていると答えるようにする（Control.ModifierKeys）
+			Type x11 = typeof(Control).Assembly.GetType("System.Windows.Forms.XplatUIX11");
+			object keyboard = x11.GetField("Keyboard", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).GetValue(null);
+			byte[] keys = (byte[])keyboard.GetType().GetField("key_state_table", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(keyboard);
+			try
 			{
-				row.Selected = numbers.Contains((string)((System.Data.DataRowView)row.DataBoundItem)["X_Number"]);
+				for (int i = 0; i < numbers.Length; i++)
+				{
+					keys[(int)Keys.ControlKey] = i == 0 ? (byte)0 : (byte)0x80;
+					Click(form, numbers[i], "X_Number");
+				}
+			}
+			finally
+			{
+				keys[(int)Keys.ControlKey] = 0;
 			}
 			return true;
 		}
@@ -279,8 +280,13 @@ namespace Shohi20.Tests
 		/// <summary>Ticks the row's check box with a mouse click</summary>
 		private static bool Check(FormOpenBase form, string number)
 		{
+			return Click(form, number, "Check");
+		}
+
+		private static bool Click(FormOpenBase form, string number, string column)
+		{
 			DataGridView grid = Driver.Find<Infragistics.Win.UltraWinGrid.UltraGrid>(form);
-			DataGridViewCell cell = grid.Rows.Cast<DataGridViewRow>().First(r => (string)((System.Data.DataRowView)r.DataBoundItem)["X_Number"] == number).Cells["Check"];
+			DataGridViewCell cell = grid.Rows.Cast<DataGridViewRow>().First(r => (string)((System.Data.DataRowView)r.DataBoundItem)["X_Number"] == number).Cells[column];
 			System.Drawing.Rectangle box = grid.GetCellDisplayRectangle(cell.ColumnIndex, cell.RowIndex, false);
 			MouseEventArgs click = new MouseEventArgs(MouseButtons.Left, 1, box.X + box.Width / 2, box.Y + box.Height / 2, 0);
 			foreach (string name in new[] { "OnMouseDown", "OnMouseUp", "OnMouseClick" })

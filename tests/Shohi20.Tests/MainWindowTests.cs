@@ -430,13 +430,20 @@ namespace Shohi20.Tests
 		public void CarryOverFromTheMenusWritesTheNextPeriodsReturnAndOpensIt()
 		{
 			SaveReturn("A001", "X_KAZEIKIKANFROMyy", "19", "X_KAZEIKIKANTOyy", "20");
+			// a damaged return (its XML cut off) chosen with it is listed as failed, and the good one is still carried over
+			string damaged = SaveReturn("B001");
+			string text = File.ReadAllText(damaged);
+			File.WriteAllText(damaged, text.Substring(0, text.IndexOf("</IT>") + 5));
 			string carried = Path.Combine(work, "A001(2).shz");
+			string result = null;
 			Start();
 			Click("データ繰越New",
-				() => Application.OpenForms.OfType<FormKurikoshi>().Any(f => f.Visible && DataDialogTests.Rows(f).Count == 1
-					&& DataDialogTests.Select(f, "A001") && Driver.ClickTool(f, "データ繰越開始(&O)")),
+				() => Application.OpenForms.OfType<FormKurikoshi>().Any(f => f.Visible && DataDialogTests.Rows(f).Count == 2
+					&& DataDialogTests.Select(f, "A001", "B001") && Driver.ClickTool(f, "データ繰越開始(&O)")),
 				SaveAs(carried),
-				() => Answer("データ繰越終了", "&OK"));
+				() => Driver.Active<FormMessage>(m => { result = Driver.AllText(m); Driver.ClickButton(m, "&OK"); }));
+			Assert.Contains("【エラー発生により完了できなかったデータ】\n　　B001.shz", result.Replace("\r", ""));
+			Assert.False(File.Exists(Path.Combine(work, "B001(2).shz")));
 			Assert.Equal("20", Screen.Row.DataManager["X_KAZEIKIKANFROMyy"].S);
 			DataManager D = TestData.NewDataManager();
 			D.Open(carried, false);
