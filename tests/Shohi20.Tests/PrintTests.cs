@@ -210,7 +210,8 @@ namespace Shohi20.Tests
 				AssertAmount(texts[2], "5,000,000", 190);
 				AssertAmount(texts[2], "70,000", 190);
 				Assert.DoesNotContain("山田太郎", texts[2]);
-				Assert.Contains(">80.5<", texts[2]);
+				Assert.Contains(">80<", texts[2]);	// the ratio's whole part and its tenths, as PrintShinkoku's rule prints them
+				Assert.Contains(">5<", texts[2]);
 
 				AssertAmount(texts[3], "5,000,000", 180);
 				Assert.Contains("山田太郎", texts[3]);
@@ -274,6 +275,7 @@ namespace Shohi20.Tests
 				D["M12000_T_1_1_5"].C = 10512345;
 				D["H06000_T_3_1_2"].C = 2345678;
 				D["M01000_T_2_1_2"].C = 3456789;
+				D["M01000_T_1_1_1"].C = 1;
 				DataTable rows = D.T.Tables["H060001"];
 				for (int i = 1; i <= 8; i++)
 				{
@@ -326,6 +328,8 @@ namespace Shohi20.Tests
 				Assert.Equal(Regex.Matches(formInfo, "<ID>").Count - 2, drawn.Count);
 				Assert.Contains("10,512,345", drawn["M12000"][0]);
 				Assert.Contains("3,456,789", drawn["M01000"][0]);	// M01000 prints on the sheet of M02000
+				Assert.Contains("税抜", drawn["M01000"][0]);	// its calculation method 1, and M02000's 0
+				Assert.Contains("個別対応", drawn["M01000"][0]);
 				// Seven list rows a page: the eighth row is on page 2, under the same header.
 				Assert.Equal(2, drawn["H06000"].Count);
 				Assert.Contains("7,000,001", drawn["H06000"][0]);
@@ -431,6 +435,7 @@ namespace Shohi20.Tests
 				D.MessageMan = new MessageManager();
 				D["X_NOZEISHANM"].S = "山田太郎";
 				D["X_KEIRISEKININSHA"].S = "鈴木一郎";
+				D["K01000_T_1_1_11"].S = "ヤマダタロウ";
 
 				List<string> texts = new List<string>(), stored = new List<string>();
 				List<bool[]> shown = new List<bool[]>();
@@ -448,6 +453,7 @@ namespace Shohi20.Tests
 						if (setting == null) return false;
 						shown.Add(new[] { "checkBoxDaihyo", "checkBoxKeiri", "checkBoxZeirishi" }.Select(name => Field<CheckBox>(setting, name).Checked).ToArray());
 						Field<CheckBox>(setting, "checkBoxKeiri").Checked = print;
+						Field<CheckBox>(setting, "checkBoxDaihyo").Checked = print;
 						Field<Button>(setting, "buttonOK").PerformClick();
 						return true;
 					});
@@ -465,13 +471,15 @@ namespace Shohi20.Tests
 					texts.Add(PrintedText(since));
 				}
 
-				// The switches start on; the second opening shows 経理責任者 off as the first left it.
+				// The switches start on; the second opening shows 代表者氏名 and 経理責任者 off as the first left them.
 				Assert.Equal(new[] { true, true, true }, shown[0]);
-				Assert.Equal(new[] { true, false, true }, shown[1]);
-				Assert.Equal(new[] { "010", "000" }, stored);
+				Assert.Equal(new[] { false, false, true }, shown[1]);
+				Assert.Equal(new[] { "110", "000" }, stored);
 				Assert.DoesNotContain("鈴木一郎", texts[0]);
+				Assert.DoesNotContain("ヤマダタロウ", texts[0]);
 				Assert.Contains("山田太郎", texts[0]);
 				Assert.Matches(@"経理担当者\s+鈴木一郎", texts[1]);
+				Assert.Contains("ヤマダタロウ", texts[1]);
 			});
 		}
 
