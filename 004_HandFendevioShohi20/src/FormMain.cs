@@ -124,7 +124,7 @@ namespace Hand.Fendevio.Shohi20
         private void FormMain_Shown(object sender, EventArgs e)
         {
             Toolbars.Visible = true;
-            if (configManager.Setting.IsStartPageShow) OpeningPageShow();
+            if (configManager.Setting.IsStartPageShow && !IsDisposed) OpeningPageShow();
         }
 
         private void OpeningPageShow()

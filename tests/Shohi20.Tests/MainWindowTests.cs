@@ -241,6 +241,13 @@ namespace Shohi20.Tests
 		public void NewFromTheStartPageOpensTheBasicInformationAndTheReturnMenuItsAnswersSelect()
 		{
 			config.Setting.IsStartPageShow = true;
+			// a window closed while it starts (終了 at the password, or an update) opens no start page
+			config.Setting.Password = "abc1";
+			Start(() => Driver.Active<FormPassword>(f => Driver.ClickButton(f, "終了")));
+			Assert.True(form.IsDisposed);
+			config.Setting.Password = "";
+			config.Save();
+
 			Start(() => Driver.Active<FormOpening>(page => Driver.ClickButton(page, "新規作成(&N)")));
 
 			Assert.Equal("K01000_KIHON", Screen.Name);

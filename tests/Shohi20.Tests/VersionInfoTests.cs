@@ -13,7 +13,6 @@ namespace Shohi20.Tests
 		[Fact]
 		public void TheVersionDialogShowsTheProductItsVersionAndTheThreeModules()
 		{
-			string program = typeof(FormVersionInfo).Assembly.Location;
 			string cwd = Directory.GetCurrentDirectory();
 			string dir = TestData.NewTempDirectory();
 			string[] texts = null, modules = null;
@@ -38,9 +37,8 @@ namespace Shohi20.Tests
 				Directory.Delete(dir, true);
 			}
 
-			string version = FileVersionInfo.GetVersionInfo(program).ProductVersion;
 			Assert.Equal(new[] { "魔法陣 消費税 平成20年改訂版", "バージョン 1.1", "Copyright (C) 2005-2008" }, texts);
-			Assert.Equal(new[] { "Lambda.dll " + version, "BeltaRio.dll " + version, "ShohiPrn20.dll " + FileVersionInfo.GetVersionInfo(typeof(Infragistics.Win.Appearance).Assembly.Location).ProductVersion }, modules);
+			Assert.Equal(new[] { "Lambda.dll 1.1.0.0", "BeltaRio.dll 1.1.0.0", "ShohiPrn20.dll " + FileVersionInfo.GetVersionInfo(typeof(Infragistics.Win.Appearance).Assembly.Location).ProductVersion }, modules);
 		}
 
 		[Fact]
