@@ -52,7 +52,7 @@ namespace Infragistics.Win.UltraWinGrid
             HitTestInfo hit = HitTest(e.X, e.Y);
             bool toggle = MultiSelect && (ModifierKeys & Keys.Control) == Keys.Control && hit.Type == DataGridViewHitTestType.Cell;
             List<DataGridViewRow> chosen = new List<DataGridViewRow>();
-            foreach (DataGridViewRow row in SelectedRows) chosen.Add(row);
+            if (toggle) foreach (DataGridViewRow row in SelectedRows) chosen.Add(row);
             base.OnMouseDown(e);
             if (!toggle) return;
             DataGridViewRow clicked = base.Rows[hit.RowIndex];
