@@ -222,6 +222,7 @@ namespace Hand.Fendevio.Lambda
                                         LambdaException lex = new LambdaException(ex.Message, ex);
                                         // 非同期なのでstateで渡す
                                         state_ = lex;
+                                        dialog.Threadexception = lex;
                                         // ダイアログを閉じます
                                         Invoke(new MethodInvoker(delegate()
                                         {
