@@ -606,7 +606,7 @@ namespace Hand.Fendevio.Lambda {
             try {
                 // When there is no active child this is null, and the clipboard and row commands
                 // below receive null. A child that is not a FormMDIBase throws here, and the outer
-                // catch swallows it, so no command runs.
+                // catch reports it, so no command runs.
                 FormMDIBase activeMDIBase = (FormMDIBase)this.ActiveMdiChild;
 
                 // Every command except the four clipboard and overwrite keys first commits the
@@ -687,7 +687,7 @@ namespace Hand.Fendevio.Lambda {
                         // This break sits inside try, so the finally block below still runs before
                         // control leaves the switch. If the cast to StateButtonTool yields null,
                         // the finally block still restores the layout, and the outer catch
-                        // swallows the exception.
+                        // reports the exception.
                         break;
                     } finally {
                         this.Size = orgSize;
@@ -832,8 +832,9 @@ namespace Hand.Fendevio.Lambda {
                     break;
                 }
             } catch (Exception exp) {
+                MessageBox.Show(this, exp.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
-            // This runs after a swallowed exception too, but not after the return in すべて閉じる.
+            // This runs after a reported exception too, but not after the return in すべて閉じる.
             this.Invalidate();
         }
     }
