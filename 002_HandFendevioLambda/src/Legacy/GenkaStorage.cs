@@ -145,6 +145,7 @@ namespace Hand.Fendevio.Lambda.Legacy
                 catch (Exception)
                 {
                     //捕捉してみたが・・・
+                    Array.Resize<Dictionary<string, string>>(ref _Dictionaries, _Dictionaries.Length - 1);
                     continue;
                 }
             }
