@@ -192,7 +192,7 @@ namespace Hand.Fendevio.Lambda.Legacy
 				throw new LambdaException(excep.Message, excep);
 			}
 			// The array is sized for every matching folder and shrunk by one for each folder
-			// without HOTEIWIN.BDT, so only filled entries remain once the loop ends.
+			// without HOTEIWIN.BDT or whose file cannot be read, so only filled entries remain once the loop ends.
 			Dictionary<string, string>[] metalist = new Dictionary<string, string>[paths.Length];
 			int metalist_count = 0;
 
@@ -200,8 +200,8 @@ namespace Hand.Fendevio.Lambda.Legacy
 			{
 				// メタ情報をストアする配列を作る
 				metalist[metalist_count] = new Dictionary<string, string>();
-				// Any other failure leaves an empty entry at this index, which the next folder
-				// overwrites; if it was the last folder, that empty entry is returned.
+				// Any other failure also drops the entry at this index, which the next folder
+				// overwrites.
 				try // UTF (8) で通らなかった、文字コードを追加した
 				{
 					foreach (string line in File.ReadAllLines(directory + "\\HOTEIWIN.BDT", Encoding.GetEncoding("Shift_JIS")))
@@ -236,6 +236,7 @@ namespace Hand.Fendevio.Lambda.Legacy
 				}
 				catch (Exception)
 				{
+					Array.Resize(ref metalist, metalist.Length - 1);
 				}
 			}
 
