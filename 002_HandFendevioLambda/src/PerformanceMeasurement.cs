@@ -96,7 +96,8 @@ namespace Hand.Fendevio.Lambda
       string cpu = this.GetProcessor();
       bool result = false;
       // Retries every 500 ms until the append succeeds, for example while another machine has the
-      // file open. There is no retry limit, so a persistent failure blocks here forever.
+      // file open. There is no retry limit for such I/O errors; a missing directory, a bad path
+      // or denied access ends without writing.
       while(result == false)
       {try{
       using (FileStream fl = File.Open(fileName, FileMode.Append, FileAccess.Write))
@@ -119,8 +120,21 @@ namespace Hand.Fendevio.Lambda
         result = true;
       }
       } 
-      catch{ 
+      catch (DirectoryNotFoundException)
+      {
+        return;
+      }
+      catch (PathTooLongException)
+      {
+        return;
+      }
+      catch (IOException)
+      { 
         Thread.Sleep(500); 
+      }
+      catch
+      {
+        return;
       }
       }
     }
