@@ -1486,8 +1486,8 @@ namespace Hand.Fendevio.Lambda.Print
 					{
 						work += text_[i].Substring(j, 1);
 						// A unit is drawn when no half-width grouping applies, the character is
-						// not numeric, or the next character ends the numeric run.
-						if (plusJapanese <= 0 || reselutionRegex.IsMatch(text_[i].Substring(j, 1)) == false || (j < text_[i].Length - 1 && reselutionRegex.IsMatch(text_[i].Substring(j + 1, 1)) == false))
+						// not numeric, or the numeric run ends here (next character or end of line).
+						if (plusJapanese <= 0 || reselutionRegex.IsMatch(text_[i].Substring(j, 1)) == false || j == text_[i].Length - 1 || reselutionRegex.IsMatch(text_[i].Substring(j + 1, 1)) == false)
 						{
 							//均等割付のため−
 							if (isminus_ && work == "-")
@@ -1623,7 +1623,7 @@ namespace Hand.Fendevio.Lambda.Print
 						}
 						else
 						{
-							zenkakuAveragePixel = (range_.Height - (canvas_.MeasureString(text_[i].Substring(text_[i].Length - 1, 1), font_, range_.Location, format_).Width * stretch_)) / (text_.Length - 1);
+							zenkakuAveragePixel = (range_.Height - (canvas_.MeasureString(text_[i].Substring(text_[i].Length - 1, 1), font_, range_.Location, format_).Width * stretch_)) / (text_[i].Length - 1);
 						}
 
 						string work = string.Empty;
@@ -2111,11 +2111,12 @@ namespace Hand.Fendevio.Lambda.Print
 								case DataKind.データベース:
 								case DataKind.DataSet:
 									// データベースの場合はゼロ印刷の判定
-									if (outrec_.Jyoken.ゼロ印刷 && recno_ < this.DataRows[int.Parse(outrec_.FieldName.要素１) - 1].Length)
+									int zeroTableNo = (outrec_.FieldName._データ種類 == DataKind.DataSet) ? 0 : int.Parse(outrec_.FieldName.要素１) - 1;
+									if (outrec_.Jyoken.ゼロ印刷 && recno_ < this.DataRows[zeroTableNo].Length)
 									{
 										//必要であれば個別条件判定
 										if (outrec_.Jyoken.条件あり && onJyokenZero != null &&
-											this.DataRows[int.Parse(outrec_.FieldName.要素１) - 1].Length > recno_)
+											this.DataRows[zeroTableNo].Length > recno_)
 										{
 											if (!onJyokenZero(outrec_.FieldName, this.DataManager, recno_))
 											{
