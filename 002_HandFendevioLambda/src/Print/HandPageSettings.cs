@@ -102,7 +102,7 @@ namespace Hand.Fendevio.Lambda.Print
 
         /// <summary>
         /// Negative X means left and negative Y means up; the editors hold only the magnitude. A
-        /// zero component leaves that axis's radio and editor as they are.
+        /// zero component clears that axis's radios, which resets its editors to 0.
         /// </summary>
         private void SetLocation(PointF location_)
         {
@@ -117,6 +117,11 @@ namespace Hand.Fendevio.Lambda.Print
                 this.radioButtonRight.Checked = true;
                 this.EditRight.Value = location_.X;
             }
+            else
+            {
+                this.radioButtonLeft.Checked = false;
+                this.radioButtonRight.Checked = false;
+            }
 
             // Y=縦向き位置
             if (location_.Y < 0)
@@ -128,6 +133,11 @@ namespace Hand.Fendevio.Lambda.Print
             {
                 this.radioButtonBottom.Checked = true;
                 this.EditBottom.Value = location_.Y;
+            }
+            else
+            {
+                this.radioButtonTop.Checked = false;
+                this.radioButtonBottom.Checked = false;
             }
         }
 
