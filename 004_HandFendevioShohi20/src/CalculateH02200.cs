@@ -137,13 +137,13 @@ namespace Hand.Fendevio.Shohi20
 				SetFieldAttribute(
 					D["H02200_T_1_2_11"],FieldAttribute.PROTECT);
 			}
-			// This test reads H02000_T_1_3_8, not this screen's ratio, so the source can differ
-			// from the branch chosen above.
+			// This test reads this screen's ratio, so the source matches the branch chosen
+			// above.
 			D["H02200_T_1_1_2"].C = D["K01000_T_1_1_28"].C == 1 &&
-				D["K01000_T_1_1_29"].C == 1 && D["H02000_T_1_3_8"].C >= 95
+				D["K01000_T_1_1_29"].C == 1 && D["H02200_T_1_3_8"].C >= 95
 				? D["M14000_T_1_1_4"].C : D["M02000_T_2_4_1"].C;
 			D["H02200_T_1_2_2"].C = D["K01000_T_1_1_28"].C == 1 &&
-				D["K01000_T_1_1_29"].C == 1 && D["H02000_T_1_3_8"].C >= 95
+				D["K01000_T_1_1_29"].C == 1 && D["H02200_T_1_3_8"].C >= 95
 				? D["M14000_T_1_1_6"].C : D["M02000_T_2_4_2"].C;
 			D["H02200_T_1_3_9"].C = D["H02200_T_1_1_2"].C +
 				D["H02200_T_1_2_2"].C;

@@ -83,6 +83,15 @@ namespace Shohi20.Tests
 			Assert.Equal(ratio, D["H02000_T_1_3_8"].C);
 			Assert.Equal(fullDeduction, D["H02000_T_1_2_7"].C);
 			Assert.Equal(ratio < 95 ? FieldAttribute.Disable : FieldAttribute.Enable, D["H02000_T_1_2_4"].A);
+
+			// H02200 picks its source by its own ratio, here on the other side of 95 from H02000's.
+			D["K01000_T_1_1_28"].C = 1;
+			D["K01000_T_1_1_29"].C = 1;
+			D["H02200_T_1_3_3"].C = 18999 - taxableSales;
+			D["H02200_T_1_3_6"].C = taxableSales - 8999;
+			D["M14000_T_1_1_6"].C = 21000;	// taken at 95 % or more when both flags are 1
+			D.Calculate(delegate { new CalculateH02200().Calculate(D, EventArgs.Empty); });
+			Assert.Equal(ratio < 95 ? 21000m : 10500m, D["H02200_T_1_2_2"].C);
 		}
 
 		[Fact]
