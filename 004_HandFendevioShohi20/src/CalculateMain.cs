@@ -34,6 +34,7 @@ namespace Hand.Fendevio.Shohi20
             // only the calculators added before the one that threw.
             try
             {
+                calculateOrder.Clear();
                 // 計算順序はここで厳密に制御する
                 // ※仮想計算を使用した計算では
                 // ①計算対象の伝票の計算メソッドを呼び元メソッドなどから呼出し
@@ -218,7 +219,7 @@ namespace Hand.Fendevio.Shohi20
 
         /// <summary>
         /// Static, so it is shared by every instance and by the static AllExecute, and each
-        /// constructor call appends to it.
+        /// constructor call rebuilds it.
         /// </summary>
         private static List<ICalculate> calculateOrder = new List<ICalculate>();
 
