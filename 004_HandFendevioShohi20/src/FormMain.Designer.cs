@@ -722,7 +722,7 @@ namespace Hand.Fendevio.Shohi20
             this.messageSetting35.Button = ((System.Collections.Generic.List<string>)(resources.GetObject("messageSetting35.Button")));
             this.messageSetting35.CancelButton = "";
             this.messageSetting35.IconType = Hand.Fendevio.Lambda.MessageIconType.ERROR;
-            this.messageSetting35.ID = "SM3７";
+            this.messageSetting35.ID = "M37";
             this.messageSetting35.MessageDetail = "フォルダ名を変更する際にエラーが発生しました。\r\nなお、フォルダ名に「作業フォルダ」「ごみ箱」という名前は付けられません。\r\n\r\n<0>";
             this.messageSetting35.MessageMain = "フォルダ名を変更できませんでした";
             this.messageSetting35.Title = "フォルダエラー";
