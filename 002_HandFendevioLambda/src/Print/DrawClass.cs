@@ -1098,7 +1098,7 @@ namespace Hand.Fendevio.Lambda.Print
 									{
 										//Rangerが0だと何故か文字列が折れないためここで文字列を事前に加工して折り返しを終えておく
 										if (this.drawItem.Range.Width != 0.0F
-											&& (int)this.drawItem.Position.Alignment == (int)StringAlignment.Near
+											&& this.drawItem.Position.Alignment == StringAlignment.Near
 											&& this.drawItem.Text.Length == 1 && this.drawItem.Text[0].IndexOf("\n") == -1)
 										{
 											if (this.GetTextSize(canvas_, this.drawItem.Range, this.drawItem.Text[0], this.drawItem.Font, this.drawItem.Position).Width > this.drawItem.Range.Width)
@@ -1250,7 +1250,7 @@ namespace Hand.Fendevio.Lambda.Print
 					text_[0] = sitiji;
 				}
 
-				switch ((StringAlignment)format_.Alignment)
+				switch (format_.Alignment)
 				{
 					case StringAlignment.Near:
 						range_.X -= font_.Size * 0.2f;
@@ -1268,7 +1268,7 @@ namespace Hand.Fendevio.Lambda.Print
 						range_.X -= font_.Size * 0.2f;
 						break;
 				}
-				switch ((StringAlignment)format_.LineAlignment)
+				switch (format_.LineAlignment)
 				{
 					case StringAlignment.Center:
 					case StringAlignment.Far:
@@ -1284,7 +1284,7 @@ namespace Hand.Fendevio.Lambda.Print
 						// Centered text is switched to Far and the measured width halved, so the
 						// minus sign lands just left of the centered number.
 						float position = 1.0f;
-						if ((StringAlignment)format_.Alignment == StringAlignment.Center)
+						if (format_.Alignment == StringAlignment.Center)
 						{
 							position = 2.0f;
 							format_.Alignment = StringAlignment.Far;
@@ -1389,7 +1389,7 @@ namespace Hand.Fendevio.Lambda.Print
 				{
 					float strSize = offset * text_.Length;
 				
-					switch ((StringAlignment)format_.LineAlignment)
+					switch (format_.LineAlignment)
 					{
 						case StringAlignment.Center:
 							if (range_.Height > 0)
@@ -1562,7 +1562,7 @@ namespace Hand.Fendevio.Lambda.Print
 				{
 					float strSize = font_.Size * text_.Length;
 				
-					switch ((StringAlignment)format_.Alignment)
+					switch (format_.Alignment)
 					{
 						case StringAlignment.Center:
 							range_ = (range_.Width > 0) ? new RectangleF(range_.X + ((range_.Width - strSize) / 2), range_.Y, range_.Width, range_.Height) :
@@ -2071,7 +2071,7 @@ namespace Hand.Fendevio.Lambda.Print
 								// include separators, so 3 + 1 = 4 characters are cut ("1,234,567"
 								// → "1,234").
 								int unit = digit.ToString().Length - 1;
-								if ((int)outrec_.Code == (int)DrawCode.金額)
+								if (outrec_.Code == DrawCode.金額)
 								{
 									unit += (unit / 3);
 								}
@@ -2924,7 +2924,7 @@ namespace Hand.Fendevio.Lambda.Print
 			{
 				drawrange.Height = drawItem_.Font.Size * drawItem_.Stretch;
 			}
-			if ((StringAlignment)drawItem_.Position.Alignment == StringAlignment.Far)
+			if (drawItem_.Position.Alignment == StringAlignment.Far)
 			{
 				drawrange.X -= drawrange.Width;
 			}
@@ -2933,7 +2933,7 @@ namespace Hand.Fendevio.Lambda.Print
 				drawrange.X -= 0.5f;
 				drawrange.Y -= 0.5f;
 			}
-			if ((StringAlignment)drawItem_.Position.LineAlignment == StringAlignment.Far)
+			if (drawItem_.Position.LineAlignment == StringAlignment.Far)
 			{
 				drawrange.Y -= drawrange.Height;
 			}
