@@ -415,7 +415,16 @@ namespace Hand.Fendevio.BeltaRio
                     {
                         string fileName = Path.Combine(this.systemDirectory, targetFileNames[i]);
                         if (File.Exists(fileName))
-                            IsNeedVersionUp = MD5Check(fileName, targetMD5s[i]);
+                        {
+                            try
+                            {
+                                IsNeedVersionUp = !MD5Check(fileName, targetMD5s[i]);
+                            }
+                            catch (Exception)
+                            {
+                                IsNeedVersionUp = true;
+                            }
+                        }
                         else
                             IsNeedVersionUp = true;
 

@@ -22,21 +22,24 @@ namespace Shohi20.Tests
 			string serverDir = TestData.NewTempDirectory();
 			try
 			{
-				// A.dll replaces a file not installed yet, B.dll the installed version listed; C.dll's listed version is not installed.
+				// A.dll's file is not installed yet, B.dll's installed file is the version listed, C.dll's is another one,
+				// and D.dll's is held open by another program, so its MD5 cannot be read.
 				WriteList(serverDir, Entry(serverDir, "A.dll", "aaa", "", 0, "Missing.dll", "0123"),
 					Entry(serverDir, "B.dll", "bbb", "", 0, "Shohi20.exe", installedMD5),
-					Entry(serverDir, "C.dll", "ccc", "", 0, "Shohi20.exe", "0123"));
+					Entry(serverDir, "C.dll", "ccc", "", 0, "Shohi20.exe", "0123"),
+					Entry(serverDir, "D.dll", "ddd", "", 0, "Locked.dat", "0123"));
 				ProgramFiles result = null;
 				using (UpdateServer server = new UpdateServer(serverDir))
+				using (new FileStream(Path.Combine(programDir, "Locked.dat"), FileMode.Create, FileAccess.ReadWrite, FileShare.None, 1, FileOptions.DeleteOnClose))
 				{
 					DialogDriver.Run(() => result = DownloadPageShow(server.Url),
 						f => DialogDriver.Click(f, "OK"),
 						f => DialogDriver.Click(f, "アップデート"));
 				}
 
-				Assert.Equal(new[] { "A.dll", "B.dll" }, Directory.GetFiles(updateDir).Select(Path.GetFileName).OrderBy(n => n));
-				Assert.Equal("bbb", File.ReadAllText(Path.Combine(updateDir, "B.dll")));
-				Assert.Equal(new[] { DownloadResultType.正常に完了しました, DownloadResultType.正常に完了しました, DownloadResultType.すでに最新バージョンが存在します },
+				Assert.Equal(new[] { "A.dll", "C.dll", "D.dll" }, Directory.GetFiles(updateDir).Select(Path.GetFileName).OrderBy(n => n));
+				Assert.Equal("ccc", File.ReadAllText(Path.Combine(updateDir, "C.dll")));
+				Assert.Equal(new[] { DownloadResultType.正常に完了しました, DownloadResultType.すでに最新バージョンが存在します, DownloadResultType.正常に完了しました, DownloadResultType.正常に完了しました },
 					result.Programs.Select(p => p.DownloadResult).ToArray());
 			}
 			finally
